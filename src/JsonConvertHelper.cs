@@ -1,0 +1,33 @@
+using Newtonsoft.Json;
+
+namespace BraveTra.Common
+{
+    public static class JsonConvertHelper
+    {
+        public static string ObjectToJson<T>(T obj)
+        {
+            return JsonConvert.SerializeObject(obj);
+        }
+
+        public static string ObjectToJson(object obj)
+        {
+            return JsonConvert.SerializeObject(obj);
+        }
+
+        public static T JsonToObject<T>(string json)
+        {
+            T t = JsonConvert.DeserializeObject<T>(json);
+            return t;
+        }
+
+        /// <summary>
+        /// Without a target type, Json.NET returns a JObject, a JArray or a plain value rather than
+        /// a typed object.
+        /// </summary>
+        public static object JsonToObject(string json)
+        {
+            object t = JsonConvert.DeserializeObject(json);
+            return t;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace BraveTra.Common
+{
+	/// <summary>
+	/// Tpub_tran_addoptrqxOut:Entity
+	/// </summary>
+    public class Tpub_tran_addoptrqxOut
+	{
+		/// <summary>
+		/// This class declares no members, so this operation returns no data fields.
+		/// </summary>
+		public Tpub_tran_addoptrqxOut()
+		{}
+	}
+}
