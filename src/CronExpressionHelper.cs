@@ -1,6 +1,7 @@
 using Quartz;
 using Quartz.Impl;
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace BraveTra.Common
@@ -19,7 +20,7 @@ namespace BraveTra.Common
             if (_schduler == null)
             {
                 ISchedulerFactory factory = new StdSchedulerFactory();
-                _schduler = factory.GetScheduler();
+                _schduler = factory.GetScheduler().GetAwaiter().GetResult();
             }
 
             return _schduler;
@@ -51,10 +52,10 @@ namespace BraveTra.Common
                 ICronTrigger cronTrigger = (ICronTrigger)TriggerBuilder.Create().WithIdentity(triggerKey, triggerGroup).WithCronSchedule(cronExpress).Build();
 
                 //计算当前设置的cron表达式在哪个时间执行
-                var triggerDate = GetScheduler().ScheduleJob(job, cronTrigger);
+                var triggerDate = GetScheduler().ScheduleJob(job, cronTrigger).GetAwaiter().GetResult();
 
                 //设置完就删除这个任务
-                GetScheduler().Clear();
+                GetScheduler().Clear().GetAwaiter().GetResult();
                 message = "";
                 return true;
                 #endregion
@@ -124,9 +125,10 @@ namespace BraveTra.Common
             /// <summary>
             /// Does nothing; it exists only so a job can be built for validation.
             /// </summary>
-            public virtual void Execute(IJobExecutionContext context)
+            public virtual Task Execute(IJobExecutionContext context)
             {
                 //do Nothing
+                return Task.CompletedTask;
             }
         }
     }

@@ -2,6 +2,7 @@ using Quartz;
 using Quartz.Util;
 using System;
 using System.Text;
+using System.Threading.Tasks;
 
 namespace BraveTra.Common
 {
@@ -91,7 +92,7 @@ namespace BraveTra.Common
 		}
 
 
-		public virtual void Execute(IJobExecutionContext context)
+		public virtual Task Execute(IJobExecutionContext context)
 		{
 			JobKey key = context.JobDetail.Key;
 			JobDataMap dataMap = context.JobDetail.JobDataMap;
@@ -108,6 +109,7 @@ namespace BraveTra.Common
 			{
 				taskCronSchedulerUnit.TaskCronEventHandler(taskCronSchedulerUnit, new EventArgs());
 			}
+			return Task.CompletedTask;
 		}
 	}
 }

@@ -9,6 +9,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Reflection;
 using BraveTra.Common.Communication;
+using BraveTra.ITask;
 using System.Windows.Forms;
 using System.Net;
 
@@ -112,12 +113,12 @@ namespace BraveTra.Common
         /// </summary>
         public static void KillAllTaskHostProcess()
         {
-            string moduleName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constant.TaskHostExeName);
+            string moduleName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigConst.TaskHostExeName);
             var processes = Process.GetProcesses();
             // MainModule of a process owned by another user or of another bitness can throw, and
             // that aborts the whole query. Matching on the full exe path under this base directory
             // keeps hosts from other install folders alive.
-            var scheduleProcesses = processes.Where(p => p.ProcessName == Constant.TaskHostProcessName && p.MainModule.FileName == moduleName).ToList();
+            var scheduleProcesses = processes.Where(p => p.ProcessName == ConfigConst.TaskHostProcessName && p.MainModule.FileName == moduleName).ToList();
             foreach (var p in scheduleProcesses)
             {
                 p.Kill(); // 强制关闭
@@ -126,11 +127,11 @@ namespace BraveTra.Common
 
         public static bool IsTaskHostProcessExist(int pid)
         {
-            string moduleName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constant.TaskHostExeName);
+            string moduleName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigConst.TaskHostExeName);
             var processes = Process.GetProcesses();
             // Returns true only for a host started from this install folder, not for a same-named
             // process started elsewhere.
-            var scheduleProcesses = processes.Where(p => p.Id == pid && p.ProcessName == Constant.TaskHostProcessName && p.MainModule.FileName == moduleName).ToList();
+            var scheduleProcesses = processes.Where(p => p.Id == pid && p.ProcessName == ConfigConst.TaskHostProcessName && p.MainModule.FileName == moduleName).ToList();
             return scheduleProcesses.Count == 1;
         }
 

@@ -23,6 +23,7 @@ namespace BraveTra.Common.Communication
         public const String TaskSchedulerExeName = "BraveTra.TaskScheduler.exe";
         public const String TaskSchedulerConfigFileName = "TaskScheduler.xml";
         public const String TaskHostExeName = "BraveTra.TaskHost.exe";
+        public const String TaskHostProcessName = "BraveTra.TaskHost";
 
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Net.Sockets;
 using System.Threading;
 
 using BraveTra.Common;
-using BraveTra.Common.Api;
 using BraveTra.Common.Communication;
 using BraveTra.Common.Log;
 
