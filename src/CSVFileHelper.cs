@@ -75,8 +75,9 @@ namespace BraveTra.Common
 
         /// <summary>
         /// Reads UTF-8; the first line gives the column names, and every column is a string column.
-        /// Each later line is split on every comma, with no quote handling. Blank lines are
-        /// skipped. A line with fewer fields than the header throws, and extra fields are ignored.
+        /// Each later line is split on commas outside quotes, reading back the quoting SaveCSV
+        /// writes; a quoted field may run over several lines. Blank lines are skipped. A line
+        /// with fewer fields than the header throws, and extra fields are ignored.
         /// </summary>
         public static DataTable OpenCSV(string filePath)
         {
@@ -113,7 +114,13 @@ namespace BraveTra.Common
                 else
                 {
                     if (string.IsNullOrEmpty(strLine)) continue;
-                    aryLine = strLine.Split(',');
+                    aryLine = SplitCSVLine(strLine);
+                    string nextLine;
+                    while (aryLine == null && (nextLine = sr.ReadLine()) != null)
+                    {
+                        strLine += Environment.NewLine + nextLine;
+                        aryLine = SplitCSVLine(strLine);
+                    }
                     DataRow aRow = dt.NewRow();
                     for (int j = 0; j < columnCount; j++)
                     {
@@ -136,6 +143,32 @@ namespace BraveTra.Common
             return dt;
         }
 
+
+        /// <summary>
+        /// Splits one CSV record; returns null when the record ends inside a quoted field.
+        /// </summary>
+        private static string[] SplitCSVLine(string line)
+        {
+            var fields = new System.Collections.Generic.List<string>();
+            var field = new StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (quoted)
+                {
+                    if (c != '"') field.Append(c);
+                    else if (i + 1 < line.Length && line[i + 1] == '"') { field.Append('"'); i++; }
+                    else quoted = false;
+                }
+                else if (c == '"') quoted = true;
+                else if (c == ',') { fields.Add(field.ToString()); field.Clear(); }
+                else field.Append(c);
+            }
+            if (quoted) return null;
+            fields.Add(field.ToString());
+            return fields.ToArray();
+        }
         #endregion
     }
 }

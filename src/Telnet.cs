@@ -486,13 +486,12 @@ namespace BraveTra.Common
         }
 
         /// <summary>
-        /// Writes the message, then a double-quote char as a separate write. OnPacketReceived turns
-        /// incoming '\r' into this same char.
+        /// Writes the message, then the telnet line end (CR LF) as a separate write.
         /// </summary>
         public void Send(string message)
         {
             SendCommand(message);
-            SendCommand(Convert.ToString((char)34));
+            SendCommand("\r\n");
         }
 
         public string SessionLog

@@ -404,10 +404,8 @@ namespace BraveTra.Common.Communication
                 XmlDocInfo.Load(configPath);
                 try
                 {
-                    // As with TaskGroups, each name is looked up from the document node. Only the
-                    // root element can match, so at most one of these lookups can find a node in a
-                    // well-formed file.
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"Scheduler");
+                    // Each setting is an element under the root element.
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"Scheduler");
                     System.Xml.XmlAttributeCollection xAC = XmlNodeDbInfo.Attributes;
                     foreach (System.Xml.XmlAttribute item in xAC)
                     {
@@ -447,7 +445,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 是否启用调度器
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"IsStartTaskSchedulerLaunch");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"IsStartTaskSchedulerLaunch");
                     IsStartTaskSchedulerLaunch = bool.Parse(XmlNodeDbInfo.InnerText);
                 }
                 catch
@@ -457,7 +455,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 是否用本次配置的调度参数启动调度器
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"SchedulerIsUseThisConfig");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"SchedulerIsUseThisConfig");
                     SchedulerIsUseThisConfig = bool.Parse(XmlNodeDbInfo.InnerText);
                 }
                 catch
@@ -467,7 +465,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 是否自动执行调度
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"SchedulerIsAutoScheduleTask");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"SchedulerIsAutoScheduleTask");
                     SchedulerIsAutoScheduleTask = bool.Parse(XmlNodeDbInfo.InnerText);
                 }
                 catch
@@ -477,7 +475,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 是否失败执行重试
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"SchedulerIsTaskRunFailRetry");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"SchedulerIsTaskRunFailRetry");
                     SchedulerIsTaskRunFailRetry = bool.Parse(XmlNodeDbInfo.InnerText);
                 }
                 catch
@@ -487,7 +485,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 重试启动任务的间隔时间（单位秒）
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"SchedulerRetryStartTaskInterval");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"SchedulerRetryStartTaskInterval");
                     SchedulerRetryStartTaskInterval = Int32.Parse(XmlNodeDbInfo.InnerText);
                 }
                 catch
@@ -497,7 +495,7 @@ namespace BraveTra.Common.Communication
                 try
                 {
                     // 上次执行的任务宿主日志的Process Id列表（用“,”分割
-                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"LastScheduleTaskHostProcessIdList");
+                    System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"LastScheduleTaskHostProcessIdList");
                     // RemoveEmptyEntries makes an empty element give an empty list, and ",12,,34,"
                     // give [12, 34]. Spaces around an entry are accepted, since Int32.Parse allows
                     // leading and trailing white space.
@@ -534,7 +532,7 @@ namespace BraveTra.Common.Communication
                 System.Xml.XmlDocument XmlDocInfo = new System.Xml.XmlDocument();
                 XmlDocInfo.XmlResolver = null;
                 XmlDocInfo.Load(configPath);
-                System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.SelectSingleNode(@"LastScheduleTaskHostProcessIdList");
+                System.Xml.XmlNode XmlNodeDbInfo = XmlDocInfo.DocumentElement.SelectSingleNode(@"LastScheduleTaskHostProcessIdList");
                 // Setting InnerText replaces all child content with a single text node. Pass "" to
                 // clear the list.
                 XmlNodeDbInfo.InnerText = processIdList;
