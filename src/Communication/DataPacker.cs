@@ -120,12 +120,12 @@ namespace BraveTra.Common.Communication
 
         public byte[] ToBytes()
         {
-            var head = Hundsun.Framework.Communication.Helper.HostToNetworkOrder(bufferLengthLrc);
-            var back = Hundsun.Framework.Communication.Helper.HostToNetworkOrder(funcId);
+            var head = Helper.HostToNetworkOrder(bufferLengthLrc);
+            var back = Helper.HostToNetworkOrder(funcId);
             var body = ((IEnumerable<byte>)head).Concat((IEnumerable<byte>)back).Concat((IEnumerable<byte>)this.Data).ToArray<byte>();
             // The outer 4-byte length counts only the body after it. Example: a 20-byte Data gives
             // body = 4+4+20 = 28, so the frame is 32 bytes long and starts with 28.
-            return ((IEnumerable<byte>)Hundsun.Framework.Communication.Helper.HostToNetworkOrder(body.Length)).Concat<byte>((IEnumerable<byte>)body).ToArray<byte>();
+            return ((IEnumerable<byte>)Helper.HostToNetworkOrder(body.Length)).Concat<byte>((IEnumerable<byte>)body).ToArray<byte>();
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ using BraveTra.Common;
 using BraveTra.Common.Communication;
 using BraveTra.Common.Log;
 
-using Hundsun.Framework.Communication.SocketCommunication;
 
 using Newtonsoft.Json;
 #endregion

@@ -9,7 +9,6 @@ using System.Threading;
 
 using BraveTra.Common.Log;
 
-using Hundsun.Framework.Communication.SocketCommunication;
 #endregion
 
 namespace BraveTra.Common.Communication
