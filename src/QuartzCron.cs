@@ -8,138 +8,8 @@ namespace BraveTra.Common
     public partial class QuartzCron : Form
     {
         private Dictionary<string, int> weekValueID;
+        private bool _parsing;
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.TabPage tabPage5;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox txtJiu;
-        private System.Windows.Forms.TextBox txtMonth;
-        private System.Windows.Forms.TextBox txtDay;
-        private System.Windows.Forms.TextBox txtHour;
-        private System.Windows.Forms.TextBox txtMinute;
-        private System.Windows.Forms.TextBox txtSecond;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.TextBox txtCron;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.RadioButton rbMinuteStep;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
-        private System.Windows.Forms.NumericUpDown numericUpDown2;
-        private System.Windows.Forms.CheckedListBox checkedListBox1;
-        private System.Windows.Forms.CheckedListBox checkedListBox2;
-        private System.Windows.Forms.RadioButton radioButton7;
-        private System.Windows.Forms.RadioButton radioButton5;
-        private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.RadioButton radioButton11;
-        private System.Windows.Forms.RadioButton radioButton13;
-        private System.Windows.Forms.CheckedListBox checkedListBox4;
-        private System.Windows.Forms.CheckedListBox checkedListBox5;
-        private System.Windows.Forms.RadioButton radioButton3;
-        private System.Windows.Forms.RadioButton radioButton14;
-        private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.TextBox txt_Month;
-        private System.Windows.Forms.TabPage tabPage6;
-        private System.Windows.Forms.NumericUpDown numericUpDown6;
-        private System.Windows.Forms.NumericUpDown numericUpDown5;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.RadioButton radioButton22;
-        private System.Windows.Forms.RadioButton radioButton25;
-        private System.Windows.Forms.RadioButton radioButton26;
-        private System.Windows.Forms.NumericUpDown numericUpDown20;
-        private System.Windows.Forms.NumericUpDown numericUpDown21;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.TabPage tabPage7;
-        private System.Windows.Forms.TextBox txtYear;
-        private System.Windows.Forms.RadioButton radioButton8;
-        private System.Windows.Forms.RadioButton radioButton9;
-        private System.Windows.Forms.NumericUpDown numericUpDown14;
-        private System.Windows.Forms.NumericUpDown numericUpDown15;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.NumericUpDown numericUpDown16;
-        private System.Windows.Forms.NumericUpDown numericUpDown17;
-        private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.RadioButton radioButton12;
-        private System.Windows.Forms.RadioButton radioButton19;
-        private System.Windows.Forms.RadioButton rbDayKeyword;
-        private System.Windows.Forms.RadioButton radioButton23;
-        private System.Windows.Forms.RadioButton radioButton24;
-        private System.Windows.Forms.RadioButton radioButton27;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.NumericUpDown numericUpDown18;
-        private System.Windows.Forms.RadioButton radioButton28;
-        private System.Windows.Forms.CheckedListBox checkedListBox6;
-        private System.Windows.Forms.RadioButton radioButton29;
-        private System.Windows.Forms.RadioButton radioButton1;
-        private System.Windows.Forms.RadioButton radioButton4;
-        private System.Windows.Forms.NumericUpDown numericUpDown11;
-        private System.Windows.Forms.NumericUpDown numericUpDown13;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.NumericUpDown nud_hour03;
-        private System.Windows.Forms.NumericUpDown nud_hour04;
-        private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.RadioButton radioButton6;
-        private System.Windows.Forms.NumericUpDown nud_hour01;
-        private System.Windows.Forms.NumericUpDown nud_hour02;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.RadioButton rbHourStep;
-        private System.Windows.Forms.NumericUpDown nud_day03;
-        private System.Windows.Forms.NumericUpDown nud_day04;
-        private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.RadioButton radioButton10;
-        private System.Windows.Forms.NumericUpDown nud_day01;
-        private System.Windows.Forms.NumericUpDown nud_day02;
-        private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.RadioButton rbDayStep;
-        private System.Windows.Forms.RadioButton radioButton15;
-        private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.NumericUpDown numericUpDown8;
-        private System.Windows.Forms.RadioButton radioButton16;
-        private System.Windows.Forms.TabPage tabPage8;
-        private System.Windows.Forms.NumericUpDown numericUpDown10;
-        private System.Windows.Forms.NumericUpDown numericUpDown9;
-        private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.Label label36;
-        private System.Windows.Forms.RadioButton radioButton20;
-        private System.Windows.Forms.RadioButton radioButton17;
-        private System.Windows.Forms.CheckedListBox checkedListBox3;
-        private System.Windows.Forms.NumericUpDown numericUpDown7;
-        private System.Windows.Forms.NumericUpDown numericUpDown12;
-        private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.Label label38;
-        private System.Windows.Forms.RadioButton radioButton18;
-        private System.Windows.Forms.RadioButton rbSecondStep;
-        private System.Windows.Forms.RadioButton radioButton21;
-        private System.Windows.Forms.TextBox txt_Year;
-        private System.Windows.Forms.NumericUpDown numericUpDown19;
-        private System.Windows.Forms.NumericUpDown txb_Year;
-        private System.Windows.Forms.Label label39;
-        private System.Windows.Forms.Label label40;
-        private System.Windows.Forms.RadioButton radioButton30;
-        private System.Windows.Forms.Button button2;
 
         /// <summary>
         /// Gets or sets the before parse cron.
@@ -191,18 +61,18 @@ namespace BraveTra.Common
         private void QuartzCron_Load(object sender, EventArgs e)
         {
             //设置控件的 最大最小值
-            numericUpDown5.Minimum = DateTime.Now.Year;
-            numericUpDown6.Minimum = System.DateTime.Now.Year;
-            txb_Year.Minimum = DateTime.Now.Year;
+            nud_year_noSpecific.Minimum = DateTime.Now.Year;
+            nud_year_noSpecific_Count.Minimum = System.DateTime.Now.Year;
+            nud_year_cycle_start.Minimum = DateTime.Now.Year;
 
 
-            numericUpDown5.Maximum = 2100;
-            numericUpDown6.Maximum = 2100;
-            txb_Year.Maximum = 2100;
+            nud_year_noSpecific.Maximum = 2100;
+            nud_year_noSpecific_Count.Maximum = 2100;
+            nud_year_cycle_start.Maximum = 2100;
 
-            txtJiu.Text = "秒";
+            text_Week.Text = "?";
             
-            txt_Month.Text = string.Empty;
+            text_Year.Text = string.Empty;
             // Weekday names map to 1 (MON) through 7 (SUN). Dictionary.Add throws on a duplicate
             // key, so this table must be filled only once per form instance.
             weekValueID.Add("MON", 1);
@@ -227,6 +97,9 @@ namespace BraveTra.Common
         /// </summary>
         private void _DoCronEx()
         {
+            // While parsing, the spin boxes and lists are set from the expression; their change
+            // handlers must not rewrite the field text boxes the parsers fill.
+            _parsing = true;
             try
             {
                 // The raw expression is shown even when it is empty, so the text box always
@@ -275,6 +148,10 @@ namespace BraveTra.Common
                 MessageBox.Show("解析corn表达式1：" + ex.Message + "===" + ex.StackTrace, "错误.");
                 throw new Exception("解析corn表达式1：" + ex.Message, ex);
             }
+            finally
+            {
+                _parsing = false;
+            }
 
         }
 
@@ -286,16 +163,16 @@ namespace BraveTra.Common
         {
             try
             {
-                txtSecond.Text = strSecond;
+                text_Sec.Text = strSecond;
                 if (strSecond.Equals("*"))
                 {
-                    radioButton17.Checked = true;
-                    radioButton17.Enabled = true;
+                    radioBtn_sec_cycle.Checked = true;
+                    radioBtn_sec_cycle.Enabled = true;
                 }
                 else if (strSecond.IndexOf("-") != -1 && strSecond.IndexOf(",") != -1)
                 {
-                    radioButton18.Checked = true;
-                    radioButton18.Enabled = true;
+                    radioBtn_sec_start.Checked = true;
+                    radioBtn_sec_start.Enabled = true;
                     string[] sArray = strSecond.Split(',');
                     foreach (string stemp in sArray)
                     {
@@ -312,7 +189,7 @@ namespace BraveTra.Common
                                 // List items are matched by their text, so the number must equal
                                 // an item string exactly. IndexOf returns -1 when there is no
                                 // match.
-                                checkedListBox3.SetItemChecked(checkedListBox3.Items.IndexOf(value.ToString()), true);
+                                chkLst_sec_cycle.SetItemChecked(IndexOfValue(chkLst_sec_cycle, value.ToString()), true);
                             }
                         }
                         else
@@ -321,45 +198,45 @@ namespace BraveTra.Common
                             // Only one leading zero is removed so "05" matches the item "5". "00"
                             // becomes "0", and a lone "0" is left as is.
                             if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                            checkedListBox3.SetItemChecked(checkedListBox3.Items.IndexOf(stempChild), true);
+                            chkLst_sec_cycle.SetItemChecked(IndexOfValue(chkLst_sec_cycle, stempChild), true);
                         }
                     }
-                    checkedListBox3.Enabled = true;
+                    chkLst_sec_cycle.Enabled = true;
                 }
                 else if (strSecond.IndexOf("-") != -1)
                 {
-                    radioButton20.Checked = true;
-                    radioButton20.Enabled = true;
+                    radioBtn_sec_noSpecific.Checked = true;
+                    radioBtn_sec_noSpecific.Enabled = true;
                     // The left side of "a-b" sets the first box and the right side sets the
                     // second. For example, "10-20" sets 10 and 20.
-                    numericUpDown9.Value = decimal.Parse(strSecond.Split('-')[0]);
-                    numericUpDown9.Enabled = true;
-                    numericUpDown10.Value = decimal.Parse(strSecond.Split('-')[1]);
-                    numericUpDown10.Enabled = true;
+                    nud_sec_noSpecific.Value = decimal.Parse(strSecond.Split('-')[0]);
+                    nud_sec_noSpecific.Enabled = true;
+                    nud_sec_noSpecific_Count.Value = decimal.Parse(strSecond.Split('-')[1]);
+                    nud_sec_noSpecific_Count.Enabled = true;
                 }
                 else if (strSecond.IndexOf("/") != -1)
                 {
-                    rbSecondStep.Checked = true;
-                    rbSecondStep.Enabled = true;
+                    radioBtn_sec_appoint.Checked = true;
+                    radioBtn_sec_appoint.Enabled = true;
                     string[] sArray = strSecond.Split('/');
-                    numericUpDown12.Value = decimal.Parse(sArray[0]);
-                    numericUpDown12.Enabled = true;
-                    numericUpDown7.Value = decimal.Parse(sArray[1]);
-                    numericUpDown7.Enabled = true;
+                    nud_sec_cycle_start.Value = decimal.Parse(sArray[0]);
+                    nud_sec_cycle_start.Enabled = true;
+                    nud_sec_cycle_end.Value = decimal.Parse(sArray[1]);
+                    nud_sec_cycle_end.Enabled = true;
                 }
                 else
                 {
                     //44,22,33
-                    radioButton18.Checked = true;
-                    radioButton18.Enabled = true;
+                    radioBtn_sec_start.Checked = true;
+                    radioBtn_sec_start.Enabled = true;
                     string[] sArray = strSecond.Split(',');
                     foreach (string stemp in sArray)
                     {
                         string stempChild = stemp;
                         if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                        checkedListBox3.SetItemChecked(checkedListBox3.Items.IndexOf(stempChild), true);
+                        chkLst_sec_cycle.SetItemChecked(IndexOfValue(chkLst_sec_cycle, stempChild), true);
                     }
-                    checkedListBox3.Enabled = true;
+                    chkLst_sec_cycle.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -378,16 +255,16 @@ namespace BraveTra.Common
         {
             try
             {
-                txtMinute.Text = strMinute;
+                text_Min.Text = strMinute;
                 if (strMinute.Equals("*"))
                 {
-                    radioButton4.Checked = true;
-                    radioButton4.Enabled = true;
+                    radioBtn_min_cycle.Checked = true;
+                    radioBtn_min_cycle.Enabled = true;
                 }
                 else if (strMinute.IndexOf("-") != -1 && strMinute.IndexOf(",") != -1)
                 {
-                    radioButton2.Checked = true;
-                    radioButton2.Enabled = true;
+                    radioBtn_min_start.Checked = true;
+                    radioBtn_min_start.Enabled = true;
                     string[] sArray = strMinute.Split(',');
                     foreach (string stemp in sArray)
                     {
@@ -399,53 +276,53 @@ namespace BraveTra.Common
                             int end = int.Parse(ExtensionMethod.TrimFirstZero(stemp.Split('-')[1]));
                             for (int value = start; value <= end; value++)
                             {
-                                checkedListBox1.SetItemChecked(checkedListBox1.Items.IndexOf(value.ToString()), true);
+                                chkLst_min_cycle.SetItemChecked(IndexOfValue(chkLst_min_cycle, value.ToString()), true);
                             }
                         }
                         else
                         {
                             string stempChild = stemp;
                             if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                            checkedListBox1.SetItemChecked(checkedListBox1.Items.IndexOf(stempChild), true);
+                            chkLst_min_cycle.SetItemChecked(IndexOfValue(chkLst_min_cycle, stempChild), true);
                         }
                     }
-                    checkedListBox1.Enabled = true;
+                    chkLst_min_cycle.Enabled = true;
                 }
                 else if (strMinute.IndexOf("-") != -1)
                 {
-                    radioButton1.Checked = true;
-                    radioButton1.Enabled = true;
-                    // For "a-b", numericUpDown13 receives a and numericUpDown11 receives b.
-                    numericUpDown13.Value = decimal.Parse(strMinute.Split('-')[0]);
-                    numericUpDown13.Enabled = true;
-                    numericUpDown11.Value = decimal.Parse(strMinute.Split('-')[1]);
-                    numericUpDown11.Enabled = true;
+                    radioBtn_min_noSpecific.Checked = true;
+                    radioBtn_min_noSpecific.Enabled = true;
+                    // For "a-b", nud_min_noSpecific receives a and nud_min_noSpecific_Count receives b.
+                    nud_min_noSpecific.Value = decimal.Parse(strMinute.Split('-')[0]);
+                    nud_min_noSpecific.Enabled = true;
+                    nud_min_noSpecific_Count.Value = decimal.Parse(strMinute.Split('-')[1]);
+                    nud_min_noSpecific_Count.Enabled = true;
                 }
                 else if (strMinute.IndexOf("/") != -1)
                 {
-                    rbMinuteStep.Checked = true;
-                    rbMinuteStep.Enabled = true;
+                    radioBtn_min_appoint.Checked = true;
+                    radioBtn_min_appoint.Enabled = true;
                     string[] sArray = strMinute.Split('/');
-                    // For "a/b", numericUpDown2 holds the start a and numericUpDown1 holds the
+                    // For "a/b", nud_min_cycle_start holds the start a and nud_min_cycle_end holds the
                     // interval b.
-                    numericUpDown2.Value = decimal.Parse(sArray[0]);
-                    numericUpDown2.Enabled = true;
-                    numericUpDown1.Value = decimal.Parse(sArray[1]);
-                    numericUpDown1.Enabled = true;
+                    nud_min_cycle_start.Value = decimal.Parse(sArray[0]);
+                    nud_min_cycle_start.Enabled = true;
+                    nud_min_cycle_end.Value = decimal.Parse(sArray[1]);
+                    nud_min_cycle_end.Enabled = true;
                 }
                 else
                 {
                     //44,22,33
-                    radioButton2.Checked = true;
-                    radioButton2.Enabled = true;
+                    radioBtn_min_start.Checked = true;
+                    radioBtn_min_start.Enabled = true;
                     string[] sArray = strMinute.Split(',');
                     foreach (string stemp in sArray)
                     {
                         string stempChild = stemp;
                         if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                        checkedListBox1.SetItemChecked(checkedListBox1.Items.IndexOf(stempChild), true);
+                        chkLst_min_cycle.SetItemChecked(IndexOfValue(chkLst_min_cycle, stempChild), true);
                     }
-                    checkedListBox1.Enabled = true;
+                    chkLst_min_cycle.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -462,16 +339,16 @@ namespace BraveTra.Common
         {
             try
             {
-                txtHour.Text = strHour;
+                text_Hour.Text = strHour;
                 if (strHour.Equals("*"))
                 {
-                    radioButton5.Checked = true;
-                    radioButton5.Enabled = true;
+                    radioBtn_hour_cycle.Checked = true;
+                    radioBtn_hour_cycle.Enabled = true;
                 }
                 else if (strHour.IndexOf("-") != -1 && strHour.IndexOf(",") != -1)
                 {
-                    radioButton7.Checked = true;
-                    radioButton7.Enabled = true;
+                    radioBtn_hour_start.Checked = true;
+                    radioBtn_hour_start.Enabled = true;
                     string[] sArray = strHour.Split(',');
                     foreach (string stemp in sArray)
                     {
@@ -481,52 +358,52 @@ namespace BraveTra.Common
                             int end = int.Parse(ExtensionMethod.TrimFirstZero(stemp.Split('-')[1]));
                             for (int value = start; value <= end; value++)
                             {
-                                checkedListBox2.SetItemChecked(checkedListBox2.Items.IndexOf(value.ToString()), true);
+                                chkLst_hour_cycle.SetItemChecked(IndexOfValue(chkLst_hour_cycle, value.ToString()), true);
                             }
                         }
                         else
                         {
                             string stempChild = stemp;
                             if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                            checkedListBox2.SetItemChecked(checkedListBox2.Items.IndexOf(stempChild), true);
+                            chkLst_hour_cycle.SetItemChecked(IndexOfValue(chkLst_hour_cycle, stempChild), true);
                         }
                     }
-                    checkedListBox2.Enabled = true;
+                    chkLst_hour_cycle.Enabled = true;
                 }
                 else if (strHour.IndexOf("-") != -1)
                 {
-                    radioButton6.Checked = true;
-                    radioButton6.Enabled = true;
-                    // nud_hour04 receives the range start and nud_hour03 the range end. For
+                    radioBtn_hour_day_noSpecific.Checked = true;
+                    radioBtn_hour_day_noSpecific.Enabled = true;
+                    // nud_hour_day_noSpecific receives the range start and nud_hour_day_count the range end. For
                     // example, "8-18" sets 8 and 18.
-                    nud_hour04.Value = decimal.Parse(strHour.Split('-')[0]);
-                    nud_hour04.Enabled = true;
-                    nud_hour03.Value = decimal.Parse(strHour.Split('-')[1]);
-                    nud_hour03.Enabled = true;
+                    nud_hour_day_noSpecific.Value = decimal.Parse(strHour.Split('-')[0]);
+                    nud_hour_day_noSpecific.Enabled = true;
+                    nud_hour_day_count.Value = decimal.Parse(strHour.Split('-')[1]);
+                    nud_hour_day_count.Enabled = true;
                 }
                 else if (strHour.IndexOf("/") != -1)
                 {
-                    rbHourStep.Checked = true;
-                    rbHourStep.Enabled = true;
-                    // nud_hour02 receives the start and nud_hour01 the interval. For example,
+                    radioBtn_hour_noSpecific.Checked = true;
+                    radioBtn_hour_noSpecific.Enabled = true;
+                    // nud_hour_noSpecific receives the start and nud_hour_noSpecific_count the interval. For example,
                     // "0/2" sets 0 and 2.
-                    nud_hour02.Value = decimal.Parse(strHour.Split('/')[0]);
-                    nud_hour02.Enabled = true;
-                    nud_hour01.Value = decimal.Parse(strHour.Split('/')[1]);
-                    nud_hour01.Enabled = true;
+                    nud_hour_noSpecific.Value = decimal.Parse(strHour.Split('/')[0]);
+                    nud_hour_noSpecific.Enabled = true;
+                    nud_hour_noSpecific_count.Value = decimal.Parse(strHour.Split('/')[1]);
+                    nud_hour_noSpecific_count.Enabled = true;
                 }
                 else
                 {
-                    radioButton7.Checked = true;
-                    radioButton7.Enabled = true;
+                    radioBtn_hour_start.Checked = true;
+                    radioBtn_hour_start.Enabled = true;
                     string[] sArray = strHour.Split(',');
                     foreach (string stemp in sArray)
                     {
                         string stempChild = stemp;
                         if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                        checkedListBox2.SetItemChecked(checkedListBox2.Items.IndexOf(stempChild), true);
+                        chkLst_hour_cycle.SetItemChecked(IndexOfValue(chkLst_hour_cycle, stempChild), true);
                     }
-                    checkedListBox2.Enabled = true;
+                    chkLst_hour_cycle.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -543,33 +420,33 @@ namespace BraveTra.Common
         {
             try
             {
-                txtDay.Text = strDay;
+                text_Day.Text = strDay;
                 if (strDay.Equals("*"))
                 {
-                    radioButton13.Checked = true;
-                    radioButton13.Enabled = true;
+                    radioBtn_day_cycle.Checked = true;
+                    radioBtn_day_cycle.Enabled = true;
                 }
-                else if (strDay.Equals("秒"))
+                else if (strDay.Equals("?"))
                 {
-                    rbDayKeyword.Checked = true;
-                    rbDayKeyword.Enabled = true;
+                    radioBtn_day_no.Checked = true;
+                    radioBtn_day_no.Enabled = true;
                 }
                 else if (strDay.Equals("L"))
                 {
-                    radioButton15.Checked = true;
-                    radioButton15.Enabled = true;
+                    radioBtn_day_last.Checked = true;
+                    radioBtn_day_last.Enabled = true;
                 }
                 else if (strDay.IndexOf("W") != -1)
                 {
-                    radioButton16.Checked = true;
-                    radioButton16.Enabled = true;
-                    numericUpDown8.Value = decimal.Parse(strDay.Replace("W", ""));
-                    numericUpDown8.Enabled = true;
+                    radioBtn_day_no_special_day.Checked = true;
+                    radioBtn_day_no_special_day.Enabled = true;
+                    nud_day_no_special_day.Value = decimal.Parse(strDay.Replace("W", ""));
+                    nud_day_no_special_day.Enabled = true;
                 }
                 else if (strDay.IndexOf("-") != -1 && strDay.IndexOf(",") != -1)
                 {
-                    radioButton11.Checked = true;
-                    radioButton11.Enabled = true;
+                    radioBtn_day_start.Checked = true;
+                    radioBtn_day_start.Enabled = true;
                     string[] sArray = strDay.Split(',');
                     foreach (string stemp in sArray)
                     {
@@ -579,52 +456,52 @@ namespace BraveTra.Common
                             int end = int.Parse(ExtensionMethod.TrimFirstZero(stemp.Split('-')[1]));
                             for (int value = start; value <= end; value++)
                             {
-                                checkedListBox4.SetItemChecked(checkedListBox4.Items.IndexOf(value.ToString()), true);
+                                chkLst_day_cycle.SetItemChecked(IndexOfValue(chkLst_day_cycle, value.ToString()), true);
                             }
                         }
                         else
                         {
                             string stempChild = stemp;
                             if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                            checkedListBox4.SetItemChecked(checkedListBox4.Items.IndexOf(stempChild), true);
+                            chkLst_day_cycle.SetItemChecked(IndexOfValue(chkLst_day_cycle, stempChild), true);
                         }
                     }
-                    checkedListBox4.Enabled = true;
+                    chkLst_day_cycle.Enabled = true;
                 }
                 else if (strDay.IndexOf("-") != -1)
                 {
-                    radioButton10.Checked = true;
-                    radioButton10.Enabled = true;
-                    // nud_day04 receives the range start and nud_day03 the range end. For example,
+                    radioBtn_day_noSpecific.Checked = true;
+                    radioBtn_day_noSpecific.Enabled = true;
+                    // nud_day_noSpecific receives the range start and nud_day_noSpecific_Count the range end. For example,
                     // "1-15" sets 1 and 15.
-                    nud_day04.Value = decimal.Parse(strDay.Split('-')[0]);
-                    nud_day04.Enabled = true;
-                    nud_day03.Value = decimal.Parse(strDay.Split('-')[1]);
-                    nud_day03.Enabled = true;
+                    nud_day_noSpecific.Value = decimal.Parse(strDay.Split('-')[0]);
+                    nud_day_noSpecific.Enabled = true;
+                    nud_day_noSpecific_Count.Value = decimal.Parse(strDay.Split('-')[1]);
+                    nud_day_noSpecific_Count.Enabled = true;
                 }
                 else if (strDay.IndexOf("/") != -1)
                 {
-                    rbDayStep.Checked = true;
-                    rbDayStep.Enabled = true;
-                    // nud_day02 receives the start day and nud_day01 the interval. For example,
+                    radioBtn_day_appoint.Checked = true;
+                    radioBtn_day_appoint.Enabled = true;
+                    // nud_day_cycle_start receives the start day and nud_day_cycle_end the interval. For example,
                     // "1/5" sets 1 and 5.
-                    nud_day02.Value = decimal.Parse(strDay.Split('/')[0]);
-                    nud_day02.Enabled = true;
-                    nud_day01.Value = decimal.Parse(strDay.Split('/')[1]);
-                    nud_day01.Enabled = true;
+                    nud_day_cycle_start.Value = decimal.Parse(strDay.Split('/')[0]);
+                    nud_day_cycle_start.Enabled = true;
+                    nud_day_cycle_end.Value = decimal.Parse(strDay.Split('/')[1]);
+                    nud_day_cycle_end.Enabled = true;
                 }
                 else
                 {
-                    radioButton11.Checked = true;
-                    radioButton11.Enabled = true;
+                    radioBtn_day_start.Checked = true;
+                    radioBtn_day_start.Enabled = true;
                     string[] sArray = strDay.Split(',');
                     foreach (string stemp in sArray)
                     {
                         string stempChild = stemp;
                         if (stemp.StartsWith("0") && stemp.Length > 1) stempChild = stemp.Substring(1);
-                        checkedListBox4.SetItemChecked(checkedListBox4.Items.IndexOf(stempChild), true);
+                        chkLst_day_cycle.SetItemChecked(IndexOfValue(chkLst_day_cycle, stempChild), true);
                     }
-                    checkedListBox4.Enabled = true;
+                    chkLst_day_cycle.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -633,6 +510,19 @@ namespace BraveTra.Common
             }
 
 
+        }
+
+        /// <summary>
+        /// Index of the list item whose number equals value; the lists hold zero-padded text such as "05".
+        /// </summary>
+        private static int IndexOfValue(CheckedListBox list, string value)
+        {
+            int number = int.Parse(value);
+            for (int i = 0; i < list.Items.Count; i++)
+            {
+                if (int.Parse(list.Items[i].ToString()) == number) return i;
+            }
+            return -1;
         }
 
         #endregion

@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BraveTra.Common.Tests
+{
+    public class CronDialogTests
+    {
+        static T Get<T>(QuartzCron form, string name)
+        {
+            return (T)typeof(QuartzCron).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        static QuartzCron Open(string cron)
+        {
+            var form = new QuartzCron(cron);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static string Text(QuartzCron form, string name) => Get<TextBox>(form, name).Text;
+        static bool Checked(QuartzCron form, string name) => Get<RadioButton>(form, name).Checked;
+        static decimal Value(QuartzCron form, string name) => Get<NumericUpDown>(form, name).Value;
+        static string Items(QuartzCron form, string name) => string.Join(",", Get<CheckedListBox>(form, name).CheckedItems.Cast<string>());
+
+        [Fact]
+        public void IsValidReportsQuartzsOwnMessage()
+        {
+            Assert.True(CronExpressionHelper.IsValid("0 0/5 8-18 ? * MON-FRI", out string message));
+            Assert.Equal("", message);
+            Assert.False(CronExpressionHelper.IsValid("0 0 25 * * ?", out message));
+            Assert.Equal(Assert.ThrowsAny<Exception>(() => new Quartz.CronExpression("0 0 25 * * ?")).Message, message);
+        }
+
+        [Fact]
+        public void OpeningShowsEachFieldOnItsTab()
+        {
+            using (QuartzCron form = Open("5,10-12 0/15 8-18 L 1,6,12 6#3 2030-2035"))
+            {
+                Assert.Equal(new[] { "5,10-12", "0/15", "8-18", "L", "1,6,12", "6#3", "2030-2035" },
+                    new[] { "text_Sec", "text_Min", "text_Hour", "text_Day", "text_Mon", "text_Week", "text_Year" }.Select(n => Text(form, n)));
+                Assert.Equal("5,10-12 0/15 8-18 L 1,6,12 6#3 2030-2035", Text(form, "txtCron"));
+                Assert.True(Checked(form, "radioBtn_sec_start"));
+                Assert.Equal("05,10,11,12", string.Join(",", Get<CheckedListBox>(form, "chkLst_sec_cycle").CheckedItems.Cast<string>().OrderBy(s => s)));
+                Assert.True(Checked(form, "radioBtn_min_appoint"));
+                Assert.Equal(new[] { 0m, 15m }, new[] { Value(form, "nud_min_cycle_start"), Value(form, "nud_min_cycle_end") });
+                Assert.True(Checked(form, "radioBtn_hour_day_noSpecific"));
+                Assert.Equal(new[] { 8m, 18m }, new[] { Value(form, "nud_hour_day_noSpecific"), Value(form, "nud_hour_day_count") });
+                Assert.True(Checked(form, "radioBtn_day_last"));
+                Assert.True(Checked(form, "radioBtn_month_start"));
+                Assert.Equal("01,06,12", Items(form, "chkLst_month"));
+                Assert.True(Checked(form, "radioBtn_week_appoint_no"));
+                Assert.Equal("FRI", Items(form, "chkLst_day_week_no"));
+                Assert.Equal(3m, Value(form, "nud_week_no"));
+                Assert.True(Checked(form, "radioBtn_year_noSpecific"));
+                Assert.Equal(new[] { 2030m, 2035m }, new[] { Value(form, "nud_year_noSpecific"), Value(form, "nud_year_noSpecific_Count") });
+            }
+
+            using (QuartzCron form = Open("* 5 * ? 2/3 MON-FRI *"))
+            {
+                Assert.Equal("MON-FRI", Text(form, "text_Week"));
+                Assert.True(Checked(form, "radioBtn_sec_cycle"));
+                Assert.True(Checked(form, "radioBtn_min_start"));
+                Assert.Equal("05", Items(form, "chkLst_min_cycle"));
+                Assert.True(Checked(form, "radioBtn_day_no"));
+                Assert.True(Checked(form, "radioBtn_month_appoint"));
+                Assert.Equal(new[] { 2m, 3m }, new[] { Value(form, "nud_month_cycle_start"), Value(form, "nud_month_cycle_end") });
+                Assert.True(Checked(form, "radioBtn_week_noSpecific"));
+                Assert.Equal(new[] { 2m, 6m }, new[] { Value(form, "nud_week_noSpecific"), Value(form, "nud_week_noSpecific_Count") });
+                Assert.True(Checked(form, "radioBtn_year_cycle"));
+            }
+
+            using (QuartzCron form = Open("0 0 0,12 15W 1-6 6L 2031/2"))
+            {
+                Assert.Equal("00,12", Items(form, "chkLst_hour_cycle"));
+                Assert.True(Checked(form, "radioBtn_day_no_special_day"));
+                Assert.Equal(15m, Value(form, "nud_day_no_special_day"));
+                Assert.True(Checked(form, "radioBtn_month_noSpecific"));
+                Assert.Equal(new[] { 1m, 6m }, new[] { Value(form, "nud_month_noSpecific"), Value(form, "nud_month_noSpecific_Count") });
+                Assert.True(Checked(form, "radioBtn_week_last"));
+                Assert.Equal("FRI", Items(form, "chkLst_day_week_no"));
+                Assert.True(Checked(form, "radioBtn_year_appoint"));
+                Assert.Equal(new[] { 2031m, 2m }, new[] { Value(form, "nud_year_cycle_start"), Value(form, "nud_year_cycle_end") });
+            }
+
+            using (QuartzCron form = Open("0 0 12 1,15 * MON,WED 2030,2032"))
+            {
+                Assert.Equal("01,15", string.Join(",", Get<CheckedListBox>(form, "chkLst_day_cycle").CheckedItems.Cast<string>().OrderBy(s => s)));
+                Assert.True(Checked(form, "radioBtn_week_start"));
+                Assert.Equal("MON,WED", Items(form, "chkLst_day_week_no"));
+                Assert.True(Checked(form, "radioBtn_year_custom"));
+                Assert.Equal("2030,2032", Get<TextBox>(form, "textBox_year_custom").Text);
+            }
+        }
+
+        [Fact]
+        public void ChangingTabsRebuildsTheExpressionAndOkChecksIt()
+        {
+            QuartzCron form = Open("0 0 12 * * ?");
+            TabControl tabs = Get<TabControl>(form, "tabCron");
+
+            tabs.SelectedTab = Get<TabPage>(form, "tab_hour");
+            Get<RadioButton>(form, "radioBtn_hour_day_noSpecific").PerformClick();
+            Assert.True(Get<NumericUpDown>(form, "nud_hour_day_noSpecific").Enabled);
+            Get<NumericUpDown>(form, "nud_hour_day_noSpecific").Value = 9;
+            Get<NumericUpDown>(form, "nud_hour_day_count").Value = 17;
+
+            tabs.SelectedTab = Get<TabPage>(form, "tab_month");
+            Get<RadioButton>(form, "radioBtn_month_start").PerformClick();
+            CheckedListBox months = Get<CheckedListBox>(form, "chkLst_month");
+            Assert.True(months.Enabled);
+            months.SetItemChecked(months.Items.IndexOf("11"), true);
+            months.SetItemChecked(months.Items.IndexOf("03"), true);
+            months.SelectedIndex = months.Items.IndexOf("03");
+
+            Assert.Equal("9-17", Text(form, "text_Hour"));
+            Assert.Equal("3,11", Text(form, "text_Mon"));
+            Assert.Equal("0 0 9-17 * 3,11 ?", Text(form, "txtCron").Trim());
+
+            Get<TextBox>(form, "text_Sec").Text = "x";
+            string caption = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { caption = open.Text; open.Close(); }
+            };
+            timer.Start();
+            Get<Button>(form, "btnOk").PerformClick();
+            timer.Stop();
+            Assert.Equal("信息", caption);
+            Assert.False(form.IsDisposed);
+            Assert.Equal("0 0 12 * * ?", form.CronExpression);
+
+            Get<TextBox>(form, "text_Sec").Text = "0";
+            Get<Button>(form, "btnOk").PerformClick();
+            Assert.Equal("0 0 9-17 * 3,11 ?", form.CronExpression);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void SetCronWithoutAControlReturnsTheExpression()
+        {
+            Assert.Equal("0 0 12 * * ?", CronExpressionHelper.SetCron(null, "0 0 12 * * ?"));
+        }
+    }
+}
