@@ -37,8 +37,9 @@ namespace BraveTra.Common
 					foreach (Control control in choice.Value.Key) control.Enabled = false;
 				}
 			}
-			foreach (Control control in Choices()[radio].Key) control.Enabled = true;
-			FieldBox(radio).Text = Choices()[radio].Value();
+			var chosen = Choices()[radio];
+			foreach (Control control in chosen.Key) control.Enabled = true;
+			FieldBox(radio).Text = chosen.Value();
 		}
 
 		/// <summary>
