@@ -1619,6 +1619,7 @@ namespace BraveTra.Common
             0,
             0,
             0});
+            this.nud_week_no.ValueChanged += new System.EventHandler(this.nud_Cron_ValueChanged);
             // 
             // radioBtn_week_appoint_no
             // 

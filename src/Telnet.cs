@@ -31,7 +31,7 @@ namespace BraveTra.Common
         /// </summary>
         private ArrayList _ctrlQue = new ArrayList();
 
-        private string _responseOption;
+        private string _responseOption = "";
         /**/		/// <summary>Socket, our telnet client connection</summary>
         private Socket _connection;
 
@@ -264,7 +264,6 @@ namespace BraveTra.Common
                             cmd = rcvd_prestr.Substring(idx, 3);
 
                             _ctrlQue.Add(cmd);
-                            line += rcvd_prestr.Substring(0, idx);
                             string cmdtmp = rcvd_prestr.Substring(idx + 3);
                             rcvd_prestr = cmdtmp;
                         }

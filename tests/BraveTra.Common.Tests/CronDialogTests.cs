@@ -138,6 +138,12 @@ namespace BraveTra.Common.Tests
             Get<Button>(form, "btnOk").PerformClick();
             Assert.Equal("0 0 9-17 * 3,11 ?", form.CronExpression);
             Assert.True(form.IsDisposed);
+
+            form = Open("0 15 10 ? * 6#3");
+            Get<TabControl>(form, "tabCron").SelectedTab = Get<TabPage>(form, "tab_week");
+            Get<NumericUpDown>(form, "nud_week_no").Value = 2;
+            Get<Button>(form, "btnOk").PerformClick();
+            Assert.Equal("0 15 10 ? * 6#2", form.CronExpression);
         }
 
         [Fact]

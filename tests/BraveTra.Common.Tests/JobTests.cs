@@ -151,8 +151,11 @@ namespace BraveTra.Common.Tests
             Assert.Null(LogEntity.JsonToObject("{"));
         }
 
-        [Fact]
-        public void TelnetSessionAgainstLoopbackPeer()
+        /// <summary>
+        /// Runs a telnet peer: sends each greeting packet 300 ms apart, reads one line (skipping
+        /// IAC commands), answers it, then drains. Returns the line it read.
+        /// </summary>
+        static string TelnetSession(byte[][] greeting, byte[] answer, Action<Telnet> session)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -163,8 +166,11 @@ namespace BraveTra.Common.Tests
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
                     NetworkStream stream = client.GetStream();
-                    byte[] hello = new byte[] { 255, 253, 1, 255, 251, 3 }.Concat(Encoding.ASCII.GetBytes("login: ")).ToArray();
-                    stream.Write(hello, 0, hello.Length);
+                    foreach (byte[] packet in greeting)
+                    {
+                        stream.Write(packet, 0, packet.Length);
+                        Thread.Sleep(300);
+                    }
                     var line = new List<byte>();
                     while (!(line.Count >= 2 && line[line.Count - 2] == '\r' && line[line.Count - 1] == '\n'))
                     {
@@ -174,8 +180,7 @@ namespace BraveTra.Common.Tests
                         line.Add((byte)b);
                     }
                     received = Encoding.ASCII.GetString(line.ToArray());
-                    byte[] welcome = Encoding.ASCII.GetBytes("welcome admin\r\n$ ");
-                    stream.Write(welcome, 0, welcome.Length);
+                    stream.Write(answer, 0, answer.Length);
                     while (stream.ReadByte() >= 0) { }
                 }
             });
@@ -184,12 +189,7 @@ namespace BraveTra.Common.Tests
             {
                 var telnet = new Telnet("127.0.0.1", port, 2);
                 Assert.True(telnet.Connect());
-                Assert.Equal(0, telnet.WaitFor("login:"));
-                telnet.Send("admin");
-                Assert.Equal(0, telnet.WaitFor("welcome"));
-                Assert.Equal("admin\r\n", received);
-                Assert.StartsWith("login: welcome admin", telnet.SessionLog);
-                Assert.Throws<Exception>(() => telnet.WaitFor("never"));
+                session(telnet);
                 telnet.DisConnect();
             }
             finally
@@ -197,6 +197,36 @@ namespace BraveTra.Common.Tests
                 peer.Join(5000);
                 listener.Stop();
             }
+            return received;
+        }
+
+        [Fact]
+        public void TelnetSessionAgainstLoopbackPeer()
+        {
+            byte[] hello = new byte[] { 255, 253, 1, 255, 251, 3 }.Concat(Encoding.ASCII.GetBytes("login: ")).ToArray();
+            string received = TelnetSession(new[] { hello }, Encoding.ASCII.GetBytes("welcome admin\r\n$ "), telnet =>
+            {
+                Assert.Equal(0, telnet.WaitFor("login:"));
+                telnet.Send("admin");
+                Assert.Equal(0, telnet.WaitFor("welcome"));
+                Assert.StartsWith("login: welcome admin", telnet.SessionLog);
+                Assert.Throws<Exception>(() => telnet.WaitFor("never"));
+            });
+            Assert.Equal("admin\r\n", received);
+        }
+
+        [Fact]
+        public void TelnetPlainBannerBeforePromptAndTextBeforeAnIacShowOnce()
+        {
+            byte[] banner = Encoding.ASCII.GetBytes("Last login today. ").Concat(new byte[] { 255, 251, 1 }).Concat(Encoding.ASCII.GetBytes("$ ")).ToArray();
+            string received = TelnetSession(new[] { Encoding.ASCII.GetBytes("Welcome. "), Encoding.ASCII.GetBytes("login: ") }, banner, telnet =>
+            {
+                Assert.Equal(0, telnet.WaitFor("login:"));
+                telnet.Send("admin");
+                Assert.Equal(0, telnet.WaitFor("$"));
+                Assert.Equal("Welcome. login: Last login today. $ ", telnet.SessionLog);
+            });
+            Assert.Equal("admin\r\n", received);
         }
 
         [Fact]
