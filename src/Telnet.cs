@@ -84,8 +84,8 @@ namespace BraveTra.Common
                 _connection = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 _connection.Connect(_ipEndPoint);
                 AsyncCallback callback = new AsyncCallback(OnPacketReceived);
-                // Starts the receive loop. Later receives are started from SendData after each
-                // send completes, not from OnPacketReceived.
+                // Starts the receive loop. OnPacketReceived starts each later receive once its
+                // packet is handled, so one receive waits at a time.
                 _connection.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, callback, _connection);
                 return true;
             }
@@ -166,9 +166,9 @@ namespace BraveTra.Common
                             _sessionLog += strAfterCode;
                         }
 
-                        // A reply is always sent, even with no commands queued, because that
-                        // send's completion callback starts the next receive.
+                        // A reply is always sent, even with no commands queued.
                         ExecuteCommand();
+                        OBjSocket.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, new AsyncCallback(OnPacketReceived), OBjSocket);
 
                     }
                     catch (Exception err)
@@ -421,28 +421,13 @@ namespace BraveTra.Common
                     byte b = Convert.ToByte(msg[i]);
                     byteCmd[i] = b;
                 }
-                // The completion callback SendData starts the next receive.
-                IAsyncResult ar = _connection.BeginSend(byteCmd, 0, byteCmd.Length, SocketFlags.None, new AsyncCallback(SendData), _connection);
+                IAsyncResult ar = _connection.BeginSend(byteCmd, 0, byteCmd.Length, SocketFlags.None, null, _connection);
                 //  Send the comand
                 _connection.EndSend(ar);
             }
             catch (Exception err)
             {
                 ConsoleWrite.Instance.WriteLine("Error sending telnet command :" + err.Message);
-            }
-        }
-        /// <summary>
-        /// 发送完成后继续接收服务器的数据
-        /// </summary>
-        /// <param name="ar"></param>
-        private void SendData(IAsyncResult ar)
-        {
-            Socket client = (Socket)ar.AsyncState;
-            if (client.Connected)
-            {
-                //接受来自服务器的提示
-                AsyncCallback callback = new AsyncCallback(OnPacketReceived);
-                client.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, callback, client);
             }
         }
 

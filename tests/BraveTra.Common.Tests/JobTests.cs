@@ -152,10 +152,11 @@ namespace BraveTra.Common.Tests
         }
 
         /// <summary>
-        /// Runs a telnet peer: sends each greeting packet 300 ms apart, reads one line (skipping
-        /// IAC commands), answers it, then drains. Returns the line it read.
+        /// Runs a telnet peer: sends each greeting packet, then reads three reply bytes per IAC in
+        /// it, or waits 300 ms if it has none; reads one line, answers it in packets 5 ms apart,
+        /// then drains. Returns every byte it read, as Latin-1 text.
         /// </summary>
-        static string TelnetSession(byte[][] greeting, byte[] answer, Action<Telnet> session)
+        static string TelnetSession(byte[][] greeting, byte[][] answer, Action<Telnet> session)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -166,21 +167,26 @@ namespace BraveTra.Common.Tests
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
                     NetworkStream stream = client.GetStream();
+                    var line = new List<byte>();
                     foreach (byte[] packet in greeting)
                     {
                         stream.Write(packet, 0, packet.Length);
-                        Thread.Sleep(300);
+                        int replyBytes = 3 * packet.Count(b => b == 255);
+                        if (replyBytes == 0) Thread.Sleep(300);
+                        for (int i = 0; i < replyBytes; i++) line.Add((byte)stream.ReadByte());
                     }
-                    var line = new List<byte>();
                     while (!(line.Count >= 2 && line[line.Count - 2] == '\r' && line[line.Count - 1] == '\n'))
                     {
                         int b = stream.ReadByte();
                         if (b < 0) return;
-                        if (b == 255) { stream.ReadByte(); stream.ReadByte(); continue; }
                         line.Add((byte)b);
                     }
-                    received = Encoding.ASCII.GetString(line.ToArray());
-                    stream.Write(answer, 0, answer.Length);
+                    received = Encoding.GetEncoding(28591).GetString(line.ToArray());
+                    foreach (byte[] packet in answer)
+                    {
+                        stream.Write(packet, 0, packet.Length);
+                        Thread.Sleep(5);
+                    }
                     while (stream.ReadByte() >= 0) { }
                 }
             });
@@ -203,23 +209,24 @@ namespace BraveTra.Common.Tests
         [Fact]
         public void TelnetSessionAgainstLoopbackPeer()
         {
-            byte[] hello = new byte[] { 255, 253, 1, 255, 251, 3 }.Concat(Encoding.ASCII.GetBytes("login: ")).ToArray();
-            string received = TelnetSession(new[] { hello }, Encoding.ASCII.GetBytes("welcome admin\r\n$ "), telnet =>
+            var rows = Enumerable.Range(1, 15).Select(i => "row" + i + "\r\n").ToList();
+            var answer = new[] { "welcome admin\r\n" }.Concat(rows).Concat(new[] { "$ " }).Select(Encoding.ASCII.GetBytes).ToArray();
+            string received = TelnetSession(new[] { new byte[] { 255, 253, 1, 255, 251, 3 }, Encoding.ASCII.GetBytes("login: ") }, answer, telnet =>
             {
                 Assert.Equal(0, telnet.WaitFor("login:"));
                 telnet.Send("admin");
-                Assert.Equal(0, telnet.WaitFor("welcome"));
-                Assert.StartsWith("login: welcome admin", telnet.SessionLog);
+                Assert.Equal(0, telnet.WaitFor("$"));
+                Assert.Equal("login: welcome admin\"" + string.Concat(rows).Replace("\r\n", "\"") + "$ ", telnet.SessionLog);
                 Assert.Throws<Exception>(() => telnet.WaitFor("never"));
             });
-            Assert.Equal("admin\r\n", received);
+            Assert.Equal("\u00FF\u00FB\u0001\u00FF\u00FD\u0003admin\r\n", received);
         }
 
         [Fact]
         public void TelnetPlainBannerBeforePromptAndTextBeforeAnIacShowOnce()
         {
             byte[] banner = Encoding.ASCII.GetBytes("Last login today. ").Concat(new byte[] { 255, 251, 1 }).Concat(Encoding.ASCII.GetBytes("$ ")).ToArray();
-            string received = TelnetSession(new[] { Encoding.ASCII.GetBytes("Welcome. "), Encoding.ASCII.GetBytes("login: ") }, banner, telnet =>
+            string received = TelnetSession(new[] { Encoding.ASCII.GetBytes("Welcome. "), Encoding.ASCII.GetBytes("login: ") }, new[] { banner }, telnet =>
             {
                 Assert.Equal(0, telnet.WaitFor("login:"));
                 telnet.Send("admin");
