@@ -80,11 +80,10 @@ namespace BraveTra.Common.Communication
         {
             IPAddress ipAddress = IPAddress.Parse(ip);
             IPEndPoint ipEndpoint = new IPEndPoint(ipAddress, port);
+            Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             try
             {
-                Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
                 int ConnectionTimer = 5;//重试次数
                 // The loop makes at most five passes; the post-decrement tests the old value, so
                 // the body sees ConnectionTimer 4,3,2,1,0. A failed Connect throws
@@ -107,8 +106,8 @@ namespace BraveTra.Common.Communication
 
                 if (_socket.Connected)
                 {
-                    // ClientSocket is assigned only on success; until then SocketID, Connected,
-                    // Send and Dispose reach a null field or queue.
+                    // ClientSocket is assigned only on success; until then SocketID, Connected and
+                    // Send reach a null field or queue.
                     this.ClientSocket = new HSClientSocket(_socket);
                     this.ClientSocket.SocketID = this.ClientID;
 
@@ -135,6 +134,7 @@ namespace BraveTra.Common.Communication
             {
                 Log.Log.MgrWriteLog(LogLevel.LOG_LEVEL_INFO, LOG_NAME,
                             "Connect Error ", ex.Message + "\r\n" + ex.StackTrace);
+                _socket.Close();
                 return false;
             }
         }
@@ -254,8 +254,8 @@ namespace BraveTra.Common.Communication
                         break;
                     }
 
-                    // Leftover bytes start empty on every pass, so a partial message returned
-                    // through this reference is not carried into the next read.
+                    // RecvData finishes a message split across reads within the same call, so no
+                    // leftover bytes remain in this reference when it returns.
                     byte[] _remainData = null;
                     List<byte[]> _dataList = SocketReceiveHelper.RecvData(mMaxDataLength, ClientSocket.Socket, ref _remainData);
                     if(null!= _dataList)
@@ -264,6 +264,11 @@ namespace BraveTra.Common.Communication
                         {
                             ClientSocket.Receive(item);
                         }
+                    }
+                    else//对端已关闭或接收出错
+                    {
+                        this.ClientSocket.Dispose();
+                        break;
                     }
                     
                 }
@@ -298,7 +303,8 @@ namespace BraveTra.Common.Communication
             // a queue drain finishes first.
             this.isThreadStoped = true;
             this.isHeatBreakStoped = true;
-            this.ClientSocket.Dispose();
+            if (this.ClientSocket != null)
+                this.ClientSocket.Dispose();
         }
 
         /// <summary>

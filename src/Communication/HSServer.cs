@@ -89,17 +89,20 @@ namespace BraveTra.Common.Communication
         {
             get
             {
-                HsServerSocket hsServerSocket = null;
-                for (int i = 0; i < this.ServerSocketList.Count; i++)
+                lock (m_locker)
                 {
-                    if (ServerSocketList[i].HSSocket.ID != null
-                        && ServerSocketList[i].HSSocket.ID.Equals(HSSocketType.Manager.ToString()))
+                    HsServerSocket hsServerSocket = null;
+                    for (int i = 0; i < this.ServerSocketList.Count; i++)
                     {
-                        hsServerSocket = ServerSocketList[i];
+                        if (ServerSocketList[i].HSSocket.ID != null
+                            && ServerSocketList[i].HSSocket.ID.Equals(HSSocketType.Manager.ToString()))
+                        {
+                            hsServerSocket = ServerSocketList[i];
+                        }
                     }
+                    if (hsServerSocket != null) return hsServerSocket.HSSocket;
+                    return null;
                 }
-                if (hsServerSocket != null) return hsServerSocket.HSSocket;
-                return null;
             }
         }
         public List<HSSocket> MgrSocketList
@@ -183,7 +186,10 @@ namespace BraveTra.Common.Communication
 
         private List<HSSocket> GetTaskHostSocketList()
         {
-            return ServerSocketList.Where(p => IsTaskHost(p.HSSocket.ID)).Select(p => p.HSSocket).ToList();
+            lock (m_locker)
+            {
+                return ServerSocketList.Where(p => IsTaskHost(p.HSSocket.ID)).Select(p => p.HSSocket).ToList();
+            }
         }
 
         public void Send(string id, DataPacker dp)
@@ -197,15 +203,9 @@ namespace BraveTra.Common.Communication
 
         public void SendToTaskHost(DataPacker dp)
         {
-            for (int i = 0; i < this.ServerSocketList.Count; i++)
+            foreach (HSSocket hsSocket in GetTaskHostSocketList())
             {
-                HSSocket hsSocket = ServerSocketList.ElementAt(i).HSSocket;
-                if (hsSocket.ID != HSSocketType.Manager.ToString()
-                    && hsSocket.ID != HSSocketType.Scheduler.ToString()
-                    && hsSocket.ID != HSSocketType.See.ToString())
-                {
-                    hsSocket.Send(dp.ToBytes());
-                }
+                hsSocket.Send(dp.ToBytes());
             }
         }
         /// <summary>
@@ -274,17 +274,24 @@ namespace BraveTra.Common.Communication
             {
                 while (true)
                 {
-                    Socket socket = this.m_serverSocket.Socket.Accept();
-                    lock (m_locker)
+                    try
                     {
-                        HSClientSocket hsClientSocket = new HSClientSocket(socket);
-                        HsServerSocket hsServerSocket = new HsServerSocket(hsClientSocket.Socket, hsClientSocket);
-                        hsServerSocket.ShouldStopRecvThread = false;
-                        ServerSocketList.Add(hsServerSocket);
-                        hsClientSocket.OnReceived += new EventHandler<SocketReceiveArgs>(hsClientSocket_OnReceived);
-                        hsClientSocket.OnSocketDroped += new EventHandler<SocketDropArgs>(hsClientSocket_OnSocketDroped);
-                        Thread thrReceive = new Thread(new ParameterizedThreadStart(ExecuteRecvClient));
-                        thrReceive.Start(socket);
+                        Socket socket = this.m_serverSocket.Socket.Accept();
+                        lock (m_locker)
+                        {
+                            HSClientSocket hsClientSocket = new HSClientSocket(socket);
+                            HsServerSocket hsServerSocket = new HsServerSocket(hsClientSocket.Socket, hsClientSocket);
+                            hsServerSocket.ShouldStopRecvThread = false;
+                            ServerSocketList.Add(hsServerSocket);
+                            hsClientSocket.OnReceived += new EventHandler<SocketReceiveArgs>(hsClientSocket_OnReceived);
+                            hsClientSocket.OnSocketDroped += new EventHandler<SocketDropArgs>(hsClientSocket_OnSocketDroped);
+                            Thread thrReceive = new Thread(new ParameterizedThreadStart(ExecuteRecvClient));
+                            thrReceive.Start(socket);
+                        }
+                    }
+                    catch (SocketException ex) when (ex.SocketErrorCode != SocketError.Interrupted)//一次接受失败不结束监听;Stop关闭监听套接字时结束
+                    {
+                        Log.Log.MgrWriteLog(LogLevel.Error, mLogModelName, "接受连接异常：", ex.Message + " " + ex.StackTrace);
                     }
                 }
             }
@@ -332,11 +339,18 @@ namespace BraveTra.Common.Communication
                             }
                         }
                     }
+                    else//对端已关闭或接收出错
+                    {
+                        receiveSocket.Dispose();
+                        break;
+                    }
                 }
             }
             catch (SocketException ex)
             {
-                GetHSSocket(receiveSocket).Dispose();
+                HSSocket hsSocket = GetHSSocket(receiveSocket);
+                if (hsSocket != null)
+                    hsSocket.Dispose();
                 Log.Log.MgrWriteLog(LogLevel.Error, mLogModelName, "SocketException：", ex.Message + " " + ex.StackTrace);
             }
             catch (Exception ex)
@@ -365,21 +379,24 @@ namespace BraveTra.Common.Communication
         /// </summary>
         public void Stop()
         {
-            this.m_thrFatherServerListening.Join(3000);
             if (this.OnStoped != null)
             {
                 this.OnStoped.Invoke(null, null);
             }
             SocketDispose();
+            this.m_thrFatherServerListening.Join(3000);
         }
         /// <summary>
         /// Socket集合全部释放
         /// </summary>
         private void SocketDispose()
         {
-            for (int i = 0; i < ServerSocketList.Count; i++)
+            lock (m_locker)
             {
-                ServerSocketList[i].HSSocket.Dispose();
+                for (int i = 0; i < ServerSocketList.Count; i++)
+                {
+                    ServerSocketList[i].HSSocket.Dispose();
+                }
             }
         }
 

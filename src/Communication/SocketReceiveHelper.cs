@@ -78,14 +78,6 @@ namespace BraveTra.Common.Communication
                             byte[] packetData = new byte[hasData];
                             Array.Copy(byRecvBuffer, 4, packetData, 0, hasData);
 
-                            if (hasData == 0)//说明对端关闭了连接
-                            {
-                                if (s.beginRecvDataCallBack != null)
-                                {
-                                    s.beginRecvDataCallBack(null);
-                                }
-                            }
-
                             if (hasData == packetLength)
                             {
                                 packetList.Add(packetData);
@@ -127,21 +119,37 @@ namespace BraveTra.Common.Communication
                                         break;
                                     }
                                 }
-                                if (packetData.Length != readedLength)
-                                    Array.Resize(ref packetData, readedLength);
-                                packetList.Add(packetData);
+                                if (readedLength < packetLength)//对端在包收完前关闭了连接
+                                    packetList = null;
+                                else
+                                    packetList.Add(packetData);
 
                                 if (s.beginRecvDataCallBack != null)
                                     s.beginRecvDataCallBack(packetList);
                             }
                         }
+                        else if (rl > 0)//包头未收全,连同后续数据交给RecvData
+                        {
+                            byte[] packetRest = new byte[rl];
+                            Array.Copy(byRecvBuffer, packetRest, rl);
+                            packetList = RecvData(s.recvBufferLength, s.recvSocket, ref packetRest);
+                            if (s.beginRecvDataCallBack != null)
+                                s.beginRecvDataCallBack(packetList);
+                        }
+                        else//说明对端关闭了连接
+                        {
+                            if (s.beginRecvDataCallBack != null)
+                            {
+                                s.beginRecvDataCallBack(null);
+                            }
+                        }
 
                     }
-                    catch (ObjectDisposedException) { }
-                    catch (SocketException) { }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        Log.Log.MgrWriteLog(LogLevel.Error, logCatalog, "RecvData Exception", ex.Message + "\n" + ex.StackTrace);
+                        if (s.beginRecvDataCallBack != null)
+                            s.beginRecvDataCallBack(null);
                     }
                 }, obj);
             }
@@ -192,9 +200,15 @@ namespace BraveTra.Common.Communication
                     }
                 }
 
-                if (rl < 4)
+                if (rl == 0)
                 {
                     return null;
+                }
+                if (rl <= 4)//包头未收全或只收到包头,连同后续数据交给RecvData
+                {
+                    lastRecvRestPacket = new byte[rl];
+                    Array.Copy(byRecvBuffer, lastRecvRestPacket, rl);
+                    return RecvData(recvBufferLength, recvSocket, ref lastRecvRestPacket);
                 }
                 #endregion
 
@@ -264,8 +278,8 @@ namespace BraveTra.Common.Communication
                         Log.Log.MgrWriteLog(LogLevel.Error, logCatalog, "接收异常", ex.Message + "\n" + ex.StackTrace);
                     }
 
-                    if (packetData.Length != readedLength)
-                        Array.Resize(ref packetData, readedLength);
+                    if (readedLength < packetLength)//出错或对端关闭,包未收完,不当作完整包交出
+                        return null;
                     res.Add(packetData);
                 }
                 #endregion
@@ -392,8 +406,8 @@ namespace BraveTra.Common.Communication
                         Log.Log.MgrWriteLog(LogLevel.Error, logCatalog, string.Format("Local:{0},Peer:{1}", recvSocket.LocalEndPoint.ToString(), recvSocket.RemoteEndPoint.ToString()), ex.Message + "\n" + ex.StackTrace);
                     }
 
-                    if (packetData.Length != readedLength)
-                        Array.Resize(ref packetData, readedLength);
+                    if (readedLength < packetLength)//超时、出错或对端关闭,包未收完,不当作完整包交出
+                        return null;
                     res.Add(packetData);
 
                     return res;
@@ -413,6 +427,10 @@ namespace BraveTra.Common.Communication
                 }
 
                 #endregion
+            }
+            catch (ObjectDisposedException)//套接字已释放,读不到地址
+            {
+                return null;
             }
             catch (SocketException sex)
             {

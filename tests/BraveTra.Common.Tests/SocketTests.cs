@@ -97,13 +97,18 @@ namespace BraveTra.Common.Tests
         {
             var toHost = new ConcurrentQueue<object[]>();
             var toManager = new ConcurrentQueue<object[]>();
+            var toUnnamed = new ConcurrentQueue<object[]>();
             _fixture.Connect("TaskHost_" + Guid.NewGuid().ToString("N"), toHost);
             _fixture.Connect(HSSocketType.Manager.ToString(), toManager);
+            var unnamed = new HSClient("NotYetNamed");
+            Assert.True(unnamed.Connect("127.0.0.1", _fixture.Port));
+            unnamed.OnReceived += (sender, e) => toUnnamed.Enqueue(e.Data);
 
             _fixture.Server.SendToTaskHost(new TaskDataPacker(FunctionConst.StartTask, "1_2_Task"));
             Assert.True(SpinWait.SpinUntil(() => toHost.Count > 0, 5000));
             Thread.Sleep(300);
             Assert.Empty(toManager);
+            Assert.Empty(toUnnamed);
             toHost.TryDequeue(out object[] message);
             Assert.Equal(FunctionConst.StartTask, (int)message[1]);
             Assert.Equal("1_2_Task", TaskDataPacker.UnpackerToTask((byte[])message[2])[TaskDataPacker.TaskID]);
@@ -149,8 +154,7 @@ namespace BraveTra.Common.Tests
             Assert.Equal(new byte[] { 0, 0, 0, 1 }, Helper.HostToNetworkOrder(1));
         }
 
-        [Fact]
-        public void RecvDataSplitsGluedPacketsAndJoinsLargeOnes()
+        static void OverLoopback(Action<Socket, Socket> use)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -159,23 +163,98 @@ namespace BraveTra.Common.Tests
                 sender.Connect((IPEndPoint)listener.LocalEndpoint);
                 using (Socket receiver = listener.AcceptSocket())
                 {
-                    byte[][] frames = { Frame(1, 10), Frame(2, 0), Frame(3, 300) };
-                    sender.Send(frames.SelectMany(f => f).ToArray());
-                    Thread.Sleep(200);
-                    byte[] rest = null;
-                    List<byte[]> packets = SocketReceiveHelper.RecvData(65536, receiver, ref rest);
-                    Assert.Equal(frames.Select(f => f.Skip(4).ToArray()), packets);
-
-                    byte[] large = Frame(4, 200000);
-                    var send = new Thread(() => sender.Send(large));
-                    send.Start();
-                    rest = null;
-                    packets = SocketReceiveHelper.RecvData(1024, receiver, ref rest);
-                    send.Join();
-                    Assert.Equal(large.Skip(4).ToArray(), packets.Single());
+                    use(sender, receiver);
                 }
             }
             listener.Stop();
+        }
+
+        [Fact]
+        public void RecvDataSplitsGluedPacketsAndJoinsLargeOnes()
+        {
+            OverLoopback((sender, receiver) =>
+            {
+                byte[][] frames = { Frame(1, 10), Frame(2, 0), Frame(3, 300) };
+                sender.Send(frames.SelectMany(f => f).ToArray());
+                Thread.Sleep(200);
+                byte[] rest = null;
+                List<byte[]> packets = SocketReceiveHelper.RecvData(65536, receiver, ref rest);
+                Assert.Equal(frames.Select(f => f.Skip(4).ToArray()), packets);
+
+                byte[] large = Frame(4, 200000);
+                var send = new Thread(() => sender.Send(large));
+                send.Start();
+                rest = null;
+                packets = SocketReceiveHelper.RecvData(1024, receiver, ref rest);
+                send.Join();
+                Assert.Equal(large.Skip(4).ToArray(), packets.Single());
+            });
+        }
+
+        [Fact]
+        public void AHeaderThatArrivesAloneOrInPiecesWaitsForItsBody()
+        {
+            byte[] frame = Frame(5, 20);
+            foreach (int split in new[] { 2, 4 })
+            {
+                OverLoopback((sender, receiver) =>
+                {
+                    sender.Send(frame.Take(split).ToArray());
+                    Thread.Sleep(200);
+                    new Thread(() => { Thread.Sleep(200); sender.Send(frame.Skip(split).ToArray()); }).Start();
+                    byte[] rest = null;
+                    Assert.Equal(frame.Skip(4).ToArray(), SocketReceiveHelper.RecvData1(65536, receiver, ref rest).Single());
+                });
+            }
+
+            OverLoopback((sender, receiver) =>
+            {
+                var calls = new ConcurrentQueue<List<byte[]>>();
+                SocketReceiveHelper.BeginRecvData(65536, receiver, calls.Enqueue);
+                sender.Send(frame.Take(4).ToArray());
+                Thread.Sleep(200);
+                sender.Send(frame.Skip(4).ToArray());
+                Assert.True(SpinWait.SpinUntil(() => calls.Count > 0, 5000));
+                Thread.Sleep(300);
+                Assert.Equal(frame.Skip(4).ToArray(), calls.Single().Single());
+
+                SocketReceiveHelper.BeginRecvData(65536, receiver, calls.Enqueue);
+                sender.Shutdown(SocketShutdown.Send);
+                Assert.True(SpinWait.SpinUntil(() => calls.Count > 1, 5000));
+                Assert.Null(calls.Last());
+            });
+        }
+
+        [Fact]
+        public void APacketCutShortByThePeerIsNotDelivered()
+        {
+            byte[] cut = Frame(6, 100).Take(60).ToArray();
+            var receivers = new Func<Socket, List<byte[]>>[]
+            {
+                receiver => { byte[] rest = null; return SocketReceiveHelper.RecvData(65536, receiver, ref rest); },
+                receiver => { byte[] rest = null; return SocketReceiveHelper.RecvData1(65536, receiver, ref rest); },
+                receiver =>
+                {
+                    var calls = new ConcurrentQueue<List<byte[]>>();
+                    SocketReceiveHelper.BeginRecvData(65536, receiver, calls.Enqueue);
+                    Assert.True(SpinWait.SpinUntil(() => calls.Count > 0, 5000));
+                    return calls.Single();
+                },
+            };
+            foreach (var receive in receivers)
+            {
+                OverLoopback((sender, receiver) =>
+                {
+                    sender.Send(cut);
+                    sender.Shutdown(SocketShutdown.Send);
+                    Assert.Null(receive(receiver));
+                });
+            }
+            OverLoopback((sender, receiver) =>
+            {
+                receiver.Dispose();
+                Assert.Null(receivers[0](receiver));
+            });
         }
 
         [Fact]
@@ -185,6 +264,7 @@ namespace BraveTra.Common.Tests
             HSClient client = _fixture.Connect(id, new ConcurrentQueue<object[]>());
             client.Dispose();
             HSSocket socket = _fixture.Server.GetHSSocket(id);
+            Assert.True(SpinWait.SpinUntil(() => !socket.Socket.Connected, 5000));
             Assert.True(SpinWait.SpinUntil(() =>
             {
                 _fixture.Server.Send(id, new ReplyDataPacker(1, ReplyDataPacker.Reply_Success));
