@@ -77,11 +77,11 @@ namespace BraveTra.Common
             // Name resolution runs before the try, so a DNS failure throws instead of returning
             // false.
             IPAddress ip = GetHostAddress(_address);
-            _connection = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            _connection = new Socket(ip.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
             _ipEndPoint = new IPEndPoint(ip, _port);
             try
             {
-                _connection = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                _connection = new Socket(ip.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 _connection.Connect(_ipEndPoint);
                 AsyncCallback callback = new AsyncCallback(OnPacketReceived);
                 // Starts the receive loop. OnPacketReceived starts each later receive once its
@@ -96,11 +96,13 @@ namespace BraveTra.Common
         }
 
         /// <summary>
-        /// Requires a prior Connect; otherwise _connection is null.
+        /// Requires a prior Connect; otherwise _connection is null. A socket that the server's
+        /// close has already closed is not shut down again.
         /// </summary>
         public void DisConnect()
         {
-            _connection.Shutdown(SocketShutdown.Both);
+            if (_connection.Connected)
+                _connection.Shutdown(SocketShutdown.Both);
             _connection.Close();
             _connection.Dispose();
         }
@@ -108,7 +110,7 @@ namespace BraveTra.Common
         /// <summary>
         /// Runs on a socket callback thread. A zero-byte read means the server closed the stream,
         /// so the socket is shut down and no further receive is started. Every exception ends here
-        /// and is not reported.
+        /// and goes to the console writer.
         /// </summary>
         private void OnPacketReceived(IAsyncResult ar)
         {
@@ -183,9 +185,10 @@ namespace BraveTra.Common
                     OBjSocket.Close();
                 }
             }
-            catch
-            { 
-            }            
+            catch (Exception err)
+            {
+                ConsoleWrite.Instance.WriteLine("Error receiving telnet data :" + err.Message);
+            }
         }
 
         /// <summary>
@@ -222,8 +225,9 @@ namespace BraveTra.Common
         {
             // Splits a packet into plain text and control commands. Each pass finds the first
             // _cDOorment char. If one of the four option chars follows it, those three chars are
-            // queued as one command and scanning continues after them. Text without that char is
-            // returned unchanged. Example: _cDOorment, _cWILLorment, 1 followed by login: queues
+            // queued as one command and scanning continues after them; a subnegotiation is queued
+            // whole, and other two-char commands are dropped. Text without that char is returned
+            // unchanged. Example: _cDOorment, _cWILLorment, 1 followed by login: queues
             // one three-char command and returns login:. Any index error is rethrown as "Unable to
             // parse telnet string".
             string line = "";
@@ -269,16 +273,24 @@ namespace BraveTra.Common
                         }
                         else if (option == _cDOorment)
                         {
-                            line = rcvd_prestr.Substring(0, idx);
-                            rcvd_prestr = rcvd_prestr.Substring(idx + 1);
+                            // A doubled _cDOorment is one data char of that value.
+                            line += Convert.ToString(_cDOorment);
+                            rcvd_prestr = rcvd_prestr.Substring(idx + 2);
                         }
                         else if (option == _cSUBNEGOTIATIONorment)
                         {
-                            line = rcvd_prestr.Substring(0, idx);
-                            subidx = rcvd_prestr.IndexOf(Convert.ToString(_cSUBNEGOTIATIONENDorment));
-                            cmd = rcvd_prestr.Substring(idx, subidx);
+                            // The command runs to its end char, or to the end of the packet.
+                            subidx = rcvd_prestr.IndexOf(Convert.ToString(_cSUBNEGOTIATIONENDorment), idx);
+                            if (subidx == -1)
+                                subidx = rcvd_prestr.Length - 1;
+                            cmd = rcvd_prestr.Substring(idx, subidx - idx + 1);
                             _ctrlQue.Add(cmd);
-                            rcvd_prestr = rcvd_prestr.Substring(subidx);
+                            rcvd_prestr = rcvd_prestr.Substring(subidx + 1);
+                        }
+                        else
+                        {
+                            // Any other command is two chars long and needs no reply.
+                            rcvd_prestr = rcvd_prestr.Substring(idx + 2);
                         }
                     }
                     else
@@ -299,8 +311,8 @@ namespace BraveTra.Common
         //解析主机地址
         private static IPAddress GetHostAddress(string hostname)
         {
-            // The first resolved address is taken as is, and Connect pairs it with an IPv4 socket.
-            // Dns.GetHostEntry also accepts an IP literal.
+            // The first resolved address is taken as is, and Connect makes a socket of its address
+            // family. Dns.GetHostEntry also accepts an IP literal.
             IPHostEntry host = Dns.GetHostEntry(hostname);
             return host.AddressList[0];
         }

@@ -223,17 +223,33 @@ namespace BraveTra.Common.Tests
         }
 
         [Fact]
-        public void TelnetPlainBannerBeforePromptAndTextBeforeAnIacShowOnce()
+        public void TelnetPlainBannerAndTextAroundCommandsShowOnce()
         {
-            byte[] banner = Encoding.ASCII.GetBytes("Last login today. ").Concat(new byte[] { 255, 251, 1 }).Concat(Encoding.ASCII.GetBytes("$ ")).ToArray();
+            // Text, an escaped 255, a go-ahead, text, a subnegotiation, text.
+            byte[] commands = { (byte)'a', 255, 255, (byte)'b', 255, 249, (byte)'c', 255, 250, 24, 1, 255, 240, (byte)'d' };
+            byte[] banner = Encoding.ASCII.GetBytes("Last login today. ").Concat(new byte[] { 255, 251, 1 }).Concat(commands).Concat(Encoding.ASCII.GetBytes("$ ")).ToArray();
             string received = TelnetSession(new[] { Encoding.ASCII.GetBytes("Welcome. "), Encoding.ASCII.GetBytes("login: ") }, new[] { banner }, telnet =>
             {
                 Assert.Equal(0, telnet.WaitFor("login:"));
                 telnet.Send("admin");
                 Assert.Equal(0, telnet.WaitFor("$"));
-                Assert.Equal("Welcome. login: Last login today. $ ", telnet.SessionLog);
+                string text = Encoding.GetEncoding("GB18030").GetString(new byte[] { (byte)'a', 255, (byte)'b' });
+                Assert.Equal("Welcome. login: Last login today. " + text + "cd$ ", telnet.SessionLog);
             });
             Assert.Equal("admin\r\n", received);
+        }
+
+        [Fact]
+        public void TelnetOverIPv6AndDisConnectAfterTheServerClosed()
+        {
+            var listener = new TcpListener(IPAddress.IPv6Loopback, 0);
+            listener.Start();
+            var telnet = new Telnet("::1", ((IPEndPoint)listener.LocalEndpoint).Port, 1);
+            Assert.True(telnet.Connect());
+            listener.AcceptTcpClient().Close();
+            listener.Stop();
+            Thread.Sleep(300);
+            telnet.DisConnect();
         }
 
         [Fact]
