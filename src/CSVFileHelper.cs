@@ -86,60 +86,65 @@ namespace BraveTra.Common
             FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             StreamReader sr = new StreamReader(fs, encoding);
 
-            //记录每次读取的一行记录
-            string strLine = "";
-            //记录每行记录中的各字段内容
-            string[] aryLine = null;
-            string[] tableHead = null;
-            //标示列数
-            int columnCount = 0;
-            //标示是否是读取的第一行
-            bool IsFirst = true;
-            //逐行读取CSV中的数据
-            while ((strLine = sr.ReadLine()) != null)
+            try
             {
-                if (IsFirst == true)
+                //记录每次读取的一行记录
+                string strLine = "";
+                //记录每行记录中的各字段内容
+                string[] aryLine = null;
+                string[] tableHead = null;
+                //标示列数
+                int columnCount = 0;
+                //标示是否是读取的第一行
+                bool IsFirst = true;
+                //逐行读取CSV中的数据
+                while ((strLine = sr.ReadLine()) != null)
                 {
-                    // Duplicate header names make Columns.Add throw.
-                    tableHead = strLine.Split(',');
-                    IsFirst = false;
-                    columnCount = tableHead.Length;
-                    //创建列
-                    for (int i = 0; i < columnCount; i++)
+                    if (IsFirst == true)
                     {
-                        DataColumn dc = new DataColumn(tableHead[i]);
-                        dt.Columns.Add(dc);
+                        // Duplicate header names make Columns.Add throw.
+                        tableHead = strLine.Split(',');
+                        IsFirst = false;
+                        columnCount = tableHead.Length;
+                        //创建列
+                        for (int i = 0; i < columnCount; i++)
+                        {
+                            DataColumn dc = new DataColumn(tableHead[i]);
+                            dt.Columns.Add(dc);
+                        }
                     }
-                }
-                else
-                {
-                    if (string.IsNullOrEmpty(strLine)) continue;
-                    aryLine = SplitCSVLine(strLine);
-                    string nextLine;
-                    while (aryLine == null && (nextLine = sr.ReadLine()) != null)
+                    else
                     {
-                        strLine += Environment.NewLine + nextLine;
+                        if (string.IsNullOrEmpty(strLine)) continue;
                         aryLine = SplitCSVLine(strLine);
+                        string nextLine;
+                        while (aryLine == null && (nextLine = sr.ReadLine()) != null)
+                        {
+                            strLine += Environment.NewLine + nextLine;
+                            aryLine = SplitCSVLine(strLine);
+                        }
+                        DataRow aRow = dt.NewRow();
+                        for (int j = 0; j < columnCount; j++)
+                        {
+                            aRow[j] = aryLine[j];
+                        }
+                        dt.Rows.Add(aRow);
                     }
-                    DataRow aRow = dt.NewRow();
-                    for (int j = 0; j < columnCount; j++)
-                    {
-                        aRow[j] = aryLine[j];
-                    }
-                    dt.Rows.Add(aRow);
+                }
+
+                if (aryLine != null && aryLine.Length > 0)
+                {
+                    // Only the DefaultView is sorted, as text on the first column, so "10" sorts
+                    // before "9". dt.Rows keeps file order. The sort is skipped when no data row was
+                    // read.
+                    dt.DefaultView.Sort = tableHead[0] + " " + "asc";
                 }
             }
-
-            if (aryLine != null && aryLine.Length > 0)
+            finally
             {
-                // Only the DefaultView is sorted, as text on the first column, so "10" sorts
-                // before "9". dt.Rows keeps file order. The sort is skipped when no data row was
-                // read.
-                dt.DefaultView.Sort = tableHead[0] + " " + "asc";
+                sr.Close();
+                fs.Close();
             }
-
-            sr.Close();
-            fs.Close();
             return dt;
         }
 

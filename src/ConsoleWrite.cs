@@ -23,6 +23,8 @@ namespace BraveTra.Common
             _getLatestVersionDirLockObj = new object();
             _consoleQue = new Queue<string>();
             _threadConsole = new Thread(ReadConsole);
+            // A background thread, so the endless reader loop does not keep the process alive.
+            _threadConsole.IsBackground = true;
             _threadConsole.Start();
         }
         /// <summary>

@@ -108,13 +108,15 @@ namespace BraveTra.Common.Log
                 // Archiving runs before each write so that today's first line goes to a fresh file
                 // after older files are moved away.
                 MoveLogToHistory(logObject.LogDateTime);
-                var fs = new FileStream(logObject.PathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-                var m_streamWriter = new StreamWriter(fs, Encoding.Default);
-                m_streamWriter.WriteLine(logObject.Log);
-                m_streamWriter.Flush();
-                fs.Flush();
-                m_streamWriter.Close();
-                fs.Close();
+                using (var fs = new FileStream(logObject.PathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    var m_streamWriter = new StreamWriter(fs, Encoding.Default);
+                    m_streamWriter.WriteLine(logObject.Log);
+                    m_streamWriter.Flush();
+                    fs.Flush();
+                    m_streamWriter.Close();
+                    fs.Close();
+                }
             }
             catch (Exception)
             {
@@ -125,13 +127,15 @@ namespace BraveTra.Common.Log
         {
             try
             {
-                var fs = new FileStream(pathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-                var m_streamWriter = new StreamWriter(fs, Encoding.Default);
-                m_streamWriter.WriteLine(log);
-                m_streamWriter.Flush();
-                fs.Flush();
-                m_streamWriter.Close();
-                fs.Close();
+                using (var fs = new FileStream(pathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    var m_streamWriter = new StreamWriter(fs, Encoding.Default);
+                    m_streamWriter.WriteLine(log);
+                    m_streamWriter.Flush();
+                    fs.Flush();
+                    m_streamWriter.Close();
+                    fs.Close();
+                }
             }
             catch(Exception){}
         }
@@ -158,9 +162,9 @@ namespace BraveTra.Common.Log
                 {
                     if (moveLogToHistoryRecord == null)
                         moveLogToHistoryRecord = new Dictionary<string, bool>();
-                    // The key is the current day, not the log entry's day, so a line queued before
-                    // midnight and written after it archives under the new day.
-                    var listMoveToHistory = moveLogToHistoryRecord.Where(p => p.Key == DateTime.Now.ToString("yyyyMMdd")).ToList();
+                    // The key is the log entry's day, the day the files are compared with, so a line
+                    // queued before midnight and written after it does not mark the new day done.
+                    var listMoveToHistory = moveLogToHistoryRecord.Where(p => p.Key == logDateTime.ToString("yyyyMMdd")).ToList();
                     if (listMoveToHistory.Count > 0)
                     {
                         if (listMoveToHistory[0].Value)
@@ -182,10 +186,8 @@ namespace BraveTra.Common.Log
                             if (GetLogCreationTime(file).DayOfYear < logDateTime.DayOfYear
                                 || GetLogCreationTime(file).Year < logDateTime.Year)  //当年时间 之前天数
                             {
-                                // The folder name comes from the file system creation time, while
-                                // the decision above used the date in the file name. The two can
-                                // differ.
-                                var logHistoryDir = Path.Combine(logSubRoot, file.CreationTime.ToString("yyyyMMdd")); //归档日志路径
+                                // The folder name comes from the same date as the decision above.
+                                var logHistoryDir = Path.Combine(logSubRoot, GetLogCreationTime(file).ToString("yyyyMMdd")); //归档日志路径
                                 if (!Directory.Exists(logHistoryDir))
                                     Directory.CreateDirectory(logHistoryDir);
                                 var   moveToPath1 = Path.Combine(logHistoryDir, file.Name); //归档路径 默认无重名文件
@@ -213,7 +215,7 @@ namespace BraveTra.Common.Log
                     }
                     // Add throws on a duplicate key. The outer catch swallows that error, and the
                     // early return above keeps it from happening for a day that is already marked.
-                    moveLogToHistoryRecord.Add(DateTime.Now.ToString("yyyyMMdd"), true);  //当天归档只做一次
+                    moveLogToHistoryRecord.Add(logDateTime.ToString("yyyyMMdd"), true);  //当天归档只做一次
                 }
             }
             catch (Exception)

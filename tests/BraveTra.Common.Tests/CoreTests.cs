@@ -179,6 +179,19 @@ namespace BraveTra.Common.Tests
                 Console.SetOut(old);
             }
             Assert.Equal("first" + Environment.NewLine + "second" + Environment.NewLine, writer.ToString());
+
+            // A program that writes once and returns from Main ends.
+            var start = new System.Diagnostics.ProcessStartInfo("csharp", "-r:BraveTra.Common.dll -e \"BraveTra.Common.ConsoleWrite.Instance.WriteLine(\\\"child\\\");\"")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+            };
+            using (var child = System.Diagnostics.Process.Start(start))
+            {
+                bool ended = child.WaitForExit(10000);
+                if (!ended) child.Kill();
+                Assert.True(ended);
+            }
         }
     }
 }

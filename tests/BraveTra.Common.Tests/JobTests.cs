@@ -58,6 +58,8 @@ namespace BraveTra.Common.Tests
 
             File.AppendAllText(path, "x,组一,4\r\n", Encoding.UTF8);
             Assert.Null(TaskConfig.GetTaskListFromCsv(path));
+            TaskConfig.SetCSV(tasks, path);
+            Assert.Equal(2, TaskConfig.GetTaskListFromCsv(path).Count);
         }
 
         [Fact]
@@ -128,7 +130,7 @@ namespace BraveTra.Common.Tests
             Directory.CreateDirectory(logs);
             string old = Path.Combine(logs, "Old_" + Guid.NewGuid().ToString("N") + "_20200101.log");
             File.WriteAllText(old, "old");
-            string archive = Path.Combine(logs, new FileInfo(old).CreationTime.ToString("yyyyMMdd"), Path.GetFileName(old));
+            string archive = Path.Combine(logs, "20200101", Path.GetFileName(old));
             Log.Log.moveLogToHistoryRecord.Clear();
 
             string id = Guid.NewGuid().ToString("N");
