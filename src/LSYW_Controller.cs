@@ -1565,7 +1565,7 @@ namespace BraveTra.Common
                 //认证id
                 callerHelper.Packer.AddField("auth_id", (sbyte)'S'/*申请保存的字段类型*/, 128, paramIn.Auth_id);
                 //操作员代码
-                callerHelper.Packer.AddField("operator_code", (sbyte)'S'/*申请保存的字段类型*/, 128, FunctionNumber.company_id);
+                callerHelper.Packer.AddField("operator_code", (sbyte)'S'/*申请保存的字段类型*/, 128, paramIn.Operator_code);
                 //操作员号
                 callerHelper.Packer.AddField("operator_no", (sbyte)'S'/*申请保存的字段类型*/, 128, paramIn.Operator_no);
                 //操作员密码

@@ -35,7 +35,7 @@ namespace BraveTra.Common
                 // handler may stay unconnected and errors surface on the first send.
                 if (!e.Connected)
                 {
-                    e.InitT2Connect(ConfigPath, 10000);
+                    e.InitT2Connect(dirPath, 10000);
                 }
             }
             catch (Exception)
@@ -168,6 +168,8 @@ namespace BraveTra.Common
                 {
                     m_t2.ReleaseT2Packer(m_packer);
                     m_packer = null;
+                    m_t2.ReleaseT2Packer(m_packer1);
+                    m_packer1 = null;
                     m_t2.ReleaseT2UnPacker(m_unpacker);
                     m_unpacker = null;
                     m_t2.ReleaseT2Esbmsg(m_t2esbmsg);
@@ -309,9 +311,9 @@ namespace BraveTra.Common
                 }
                 else
                 {
-                    // On success the reply is kept in Unpacker for the caller to read; it is only
-                    // released by Dispose, and the one from an earlier call is overwritten without
-                    // being released.
+                    // On success the reply is kept in Unpacker for the caller to read until the next
+                    // successful Send or Dispose releases it.
+                    m_t2.ReleaseT2UnPacker(m_unpacker);
                     m_unpacker = m_t2.GetT2UnPacker(m_t2esbmsg.MsgBody);
                     return true;
                 }

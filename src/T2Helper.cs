@@ -121,6 +121,7 @@ namespace BraveTra.Common
                 _communication = value;
                 if (_communication == null)
                     return;
+                ReleaseT2();    //换用新连接前,先释放之前的连接
                 _t2DataHandler = _communication.DBFactory.GetT2Data();
                 // This always connects in throwing mode, so a failed connect surfaces to the code
                 // that sets this property.

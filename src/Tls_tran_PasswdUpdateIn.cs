@@ -8,6 +8,7 @@ namespace BraveTra.Common
     {
         public string User_token { get; set; }
         public string Auth_id { get; set; }
+        public string Operator_code { get; set; }
         public string Operator_no { get; set; }
         public string Operator_pwd { get; set; }
         public string New_password { get; set; }

@@ -104,7 +104,7 @@ namespace T2Server
         private IEnumerable<Dictionary<string, string>> PasswdUpdate(Dictionary<string, string> f)
         {
             Operator op;
-            if (!_tokens.TryGetValue(f["user_token"], out op) || op.No != f["operator_no"] || op.Code != f["auth_id"])
+            if (!_tokens.TryGetValue(f["user_token"], out op) || op.No != f["operator_no"] || op.Code != f["auth_id"] || op.Code != f["operator_code"])
                 throw new BusinessException(1002, "登录令牌无效");
             if (op.Password != f["operator_pwd"])
                 throw new BusinessException(1001, "操作员或密码错误");

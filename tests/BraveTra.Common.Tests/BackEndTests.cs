@@ -60,7 +60,7 @@ namespace BraveTra.Common.Tests
             Assert.Equal("2", login.OperatorNo);
             Assert.NotEmpty(login.UserToken);
 
-            var change = new Tls_tran_PasswdUpdateIn { User_token = login.UserToken, Auth_id = login.AuthId, Operator_no = "2", Operator_pwd = "user123", New_password = "new456" };
+            var change = new Tls_tran_PasswdUpdateIn { User_token = login.UserToken, Auth_id = login.AuthId, Operator_code = "user", Operator_no = "2", Operator_pwd = "user123", New_password = "new456" };
             LSYW_Controller.ls_tran_passwdupdate(change);
             Assert.Single(_controller.pub_tran_login(new Tpub_tran_loginIn { OperatorNo = "2", OperatorPwd = "new456" }));
 
@@ -175,6 +175,22 @@ namespace BraveTra.Common.Tests
 
             LSYW_Controller.ls_tran_isoperasuperadmin(new Tls_tran_isoperasuperadminIn { OperatorCode = "admin" });
             BusinessError(() => LSYW_Controller.ls_tran_isoperasuperadmin(new Tls_tran_isoperasuperadminIn { OperatorCode = "user" }), 4003);
+        }
+
+        private class HostCommunication : Hundsun.Framework.Communication.ICommunication
+        {
+            public Hundsun.Framework.Communication.DBFactory DBFactory { get; } = new Hundsun.Framework.Communication.DBFactory();
+        }
+
+        [Fact]
+        public void HandingInACommunicationReplacesTheConnection()
+        {
+            Assert.NotNull(_controller.pub_tran_getgrouplist(new Tpub_tran_getgrouplistIn()));
+            var old = T2Helper.GetT2Helper.T2;
+            T2Helper.GetT2Helper.Communication = new HostCommunication();
+            Assert.False(old.Connected);
+            Assert.True(T2Helper.GetT2Helper.T2.Connected);
+            Assert.NotNull(_controller.pub_tran_getgrouplist(new Tpub_tran_getgrouplistIn()));
         }
 
         [Fact]
