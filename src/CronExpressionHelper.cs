@@ -88,6 +88,7 @@ namespace BraveTra.Common
 
             //获取设置后的cron表达式
             newCron = cronFrm.CronExpression;
+            cronFrm.Dispose();
 
             return newCron;
         }

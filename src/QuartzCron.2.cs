@@ -79,9 +79,9 @@ namespace BraveTra.Common
                     radioBtn_month_appoint.Checked = true;
                     radioBtn_month_appoint.Enabled = true;
 
-                    // "5/10" puts 5 in the start control and 10 in the step control. Any text
-                    // after a second "/" is ignored.
-                    nud_month_cycle_start.Value = decimal.Parse(cron.Split('/')[0]);
+                    // "5/10" puts 5 in the start control and 10 in the step control, and a start of
+                    // "*" is 1. Any text after a second "/" is ignored.
+                    nud_month_cycle_start.Value = decimal.Parse(cron.Split('/')[0].Replace("*", "1"));
                     nud_month_cycle_start.Enabled = true;
                     nud_month_cycle_end.Value = decimal.Parse(cron.Split('/')[1]);
                     nud_month_cycle_end.Enabled = true;
@@ -143,6 +143,15 @@ namespace BraveTra.Common
                     radioBtn_week_no.Checked = true;
                     radioBtn_week_no.Enabled = true;
                 }
+                // "WL" holds an "L" too, so it is tested first.
+                else if (cron.IndexOf("WL") != -1)
+                {
+                    radioBtn_week_last.Checked = true;
+                    radioBtn_week_last.Enabled = true;
+
+                    nud_week_no.Value = decimal.Parse(cron.Replace("WL", ""));
+                    nud_week_no.Enabled = true;
+                }
                 //每月最后一个星期几，如：6L表示每月最后一个星期五
                 else if (cron.IndexOf("L") != -1)
                 {
@@ -153,14 +162,6 @@ namespace BraveTra.Common
                     // throw.
                     chkLst_day_week_no.SetItemChecked(int.Parse(cron.Replace("L", "")) - 1, true);
                     chkLst_day_week_no.Enabled = true;
-                }
-                else if (cron.IndexOf("WL") != -1)
-                {
-                    radioBtn_week_last.Checked = true;
-                    radioBtn_week_last.Enabled = true;
-
-                    nud_week_no.Value = decimal.Parse(cron.Replace("WL", ""));
-                    nud_week_no.Enabled = true;
                 }
                 //指定范围，格式：逗号分隔的值或范围
                 else if (cron.IndexOf("-") != -1 && cron.IndexOf(",") != -1)

@@ -168,6 +168,7 @@ namespace BraveTra.Common
                     this.K1Dq47SGY1.Enabled = true;
                     this.iEBqblaaBf.Enabled = false;
                     this.SUBqpyaTIn.Enabled = false;
+                    this.NYLqWd2aBd.Enabled = false;
             }
             else if (name == f6ja09jwmh7Dvirh2T.JvFUcWO6cbEnu0SBcY.TPcc6N0yKd(1064))//指定Appoint
             {
@@ -291,6 +292,7 @@ namespace BraveTra.Common
                     this.uuvSMIpUmq.Enabled = true;
                     this.bjwS81WNDH.Enabled = false;
                     this.uuvSMIpUmq.Enabled = false;
+                    this.R3USARKq7D.ReadOnly = true;
             }
             else if (name == f6ja09jwmh7Dvirh2T.JvFUcWO6cbEnu0SBcY.TPcc6N0yKd(1482))//循环Loop
             {
@@ -299,6 +301,7 @@ namespace BraveTra.Common
                     this.Gdk6gb34UK.Enabled = true;
                     this.bjwS81WNDH.Enabled = false;
                     this.uuvSMIpUmq.Enabled = false;
+                    this.R3USARKq7D.ReadOnly = true;
             }
             else if (name == f6ja09jwmh7Dvirh2T.JvFUcWO6cbEnu0SBcY.TPcc6N0yKd(1508))//最近工作日LastWeek
             {

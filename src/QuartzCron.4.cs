@@ -159,12 +159,14 @@ namespace BraveTra.Common
 		private void LinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			LinkLabel linkLabel = sender as LinkLabel;
-			Process process = new Process();
-			// The link text itself is passed to Internet Explorer as its argument, so each label's
-			// text must be the address to open.
-			process.StartInfo.FileName = "IExplore.exe";
-			process.StartInfo.Arguments = linkLabel.Text;
-			process.Start();
+			using (Process process = new Process())
+			{
+				// The link text itself is passed to Internet Explorer as its argument, so each label's
+				// text must be the address to open.
+				process.StartInfo.FileName = "IExplore.exe";
+				process.StartInfo.Arguments = linkLabel.Text;
+				process.Start();
+			}
 		}
 
 		private void tabCron_SelectedIndexChanged(object sender, EventArgs e)

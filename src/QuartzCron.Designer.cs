@@ -766,7 +766,7 @@ namespace BraveTra.Common
             this.nud_hour_day_count.Enabled = false;
             this.nud_hour_day_count.Location = new System.Drawing.Point(117, 27);
             this.nud_hour_day_count.Maximum = new decimal(new int[] {
-            59,
+            23,
             0,
             0,
             0});
@@ -791,7 +791,7 @@ namespace BraveTra.Common
             this.nud_hour_day_noSpecific.Enabled = false;
             this.nud_hour_day_noSpecific.Location = new System.Drawing.Point(70, 27);
             this.nud_hour_day_noSpecific.Maximum = new decimal(new int[] {
-            58,
+            22,
             0,
             0,
             0});
@@ -1081,7 +1081,7 @@ namespace BraveTra.Common
             this.nud_day_noSpecific_Count.Enabled = false;
             this.nud_day_noSpecific_Count.Location = new System.Drawing.Point(118, 110);
             this.nud_day_noSpecific_Count.Maximum = new decimal(new int[] {
-            23,
+            31,
             0,
             0,
             0});
@@ -1106,7 +1106,7 @@ namespace BraveTra.Common
             this.nud_day_noSpecific.Enabled = false;
             this.nud_day_noSpecific.Location = new System.Drawing.Point(71, 110);
             this.nud_day_noSpecific.Maximum = new decimal(new int[] {
-            58,
+            30,
             0,
             0,
             0});
@@ -1185,7 +1185,7 @@ namespace BraveTra.Common
             this.nud_day_cycle_start.Enabled = false;
             this.nud_day_cycle_start.Location = new System.Drawing.Point(42, 135);
             this.nud_day_cycle_start.Maximum = new decimal(new int[] {
-            23,
+            31,
             0,
             0,
             0});
@@ -1385,7 +1385,7 @@ namespace BraveTra.Common
             this.nud_month_cycle_start.Enabled = false;
             this.nud_month_cycle_start.Location = new System.Drawing.Point(43, 54);
             this.nud_month_cycle_start.Maximum = new decimal(new int[] {
-            59,
+            12,
             0,
             0,
             0});

@@ -219,7 +219,8 @@ namespace BraveTra.Common
                     radioBtn_sec_appoint.Checked = true;
                     radioBtn_sec_appoint.Enabled = true;
                     string[] sArray = strSecond.Split('/');
-                    nud_sec_cycle_start.Value = decimal.Parse(sArray[0]);
+                    // "*/10" starts at the first second, as "0/10" does.
+                    nud_sec_cycle_start.Value = decimal.Parse(sArray[0].Replace("*", "0"));
                     nud_sec_cycle_start.Enabled = true;
                     nud_sec_cycle_end.Value = decimal.Parse(sArray[1]);
                     nud_sec_cycle_end.Enabled = true;
@@ -304,8 +305,8 @@ namespace BraveTra.Common
                     radioBtn_min_appoint.Enabled = true;
                     string[] sArray = strMinute.Split('/');
                     // For "a/b", nud_min_cycle_start holds the start a and nud_min_cycle_end holds the
-                    // interval b.
-                    nud_min_cycle_start.Value = decimal.Parse(sArray[0]);
+                    // interval b; a start of "*" is minute 0.
+                    nud_min_cycle_start.Value = decimal.Parse(sArray[0].Replace("*", "0"));
                     nud_min_cycle_start.Enabled = true;
                     nud_min_cycle_end.Value = decimal.Parse(sArray[1]);
                     nud_min_cycle_end.Enabled = true;
@@ -386,8 +387,8 @@ namespace BraveTra.Common
                     radioBtn_hour_noSpecific.Checked = true;
                     radioBtn_hour_noSpecific.Enabled = true;
                     // nud_hour_noSpecific receives the start and nud_hour_noSpecific_count the interval. For example,
-                    // "0/2" sets 0 and 2.
-                    nud_hour_noSpecific.Value = decimal.Parse(strHour.Split('/')[0]);
+                    // "0/2" sets 0 and 2; a start of "*" is hour 0.
+                    nud_hour_noSpecific.Value = decimal.Parse(strHour.Split('/')[0].Replace("*", "0"));
                     nud_hour_noSpecific.Enabled = true;
                     nud_hour_noSpecific_count.Value = decimal.Parse(strHour.Split('/')[1]);
                     nud_hour_noSpecific_count.Enabled = true;
@@ -484,8 +485,8 @@ namespace BraveTra.Common
                     radioBtn_day_appoint.Checked = true;
                     radioBtn_day_appoint.Enabled = true;
                     // nud_day_cycle_start receives the start day and nud_day_cycle_end the interval. For example,
-                    // "1/5" sets 1 and 5.
-                    nud_day_cycle_start.Value = decimal.Parse(strDay.Split('/')[0]);
+                    // "1/5" sets 1 and 5; a start of "*" is day 1.
+                    nud_day_cycle_start.Value = decimal.Parse(strDay.Split('/')[0].Replace("*", "1"));
                     nud_day_cycle_start.Enabled = true;
                     nud_day_cycle_end.Value = decimal.Parse(strDay.Split('/')[1]);
                     nud_day_cycle_end.Enabled = true;

@@ -13,11 +13,31 @@ namespace BraveTra.Common.Tests
             return (T)typeof(QuartzCron).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>Runs the action while a timer closes every other window; returns the caption of the last one closed.</summary>
+        static string ClosingOtherWindows(Form form, Action action)
+        {
+            string caption = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { caption = open.Text; open.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return caption;
+        }
+
         static QuartzCron Open(string cron)
         {
             var form = new QuartzCron(cron);
-            form.Show();
-            Application.DoEvents();
+            ClosingOtherWindows(form, () => { form.Show(); Application.DoEvents(); });
             return form;
         }
 
@@ -94,6 +114,19 @@ namespace BraveTra.Common.Tests
                 Assert.True(Checked(form, "radioBtn_year_custom"));
                 Assert.Equal("2030,2032", Get<TextBox>(form, "textBox_year_custom").Text);
             }
+
+            using (QuartzCron form = Open("*/10 */5 */2 25/3 */2 3WL"))
+            {
+                Assert.Equal(new[] { 0m, 10m, 0m, 5m, 0m, 2m, 25m, 3m, 1m, 2m, 3m }, new[] { "nud_sec_cycle_start", "nud_sec_cycle_end", "nud_min_cycle_start", "nud_min_cycle_end",
+                    "nud_hour_noSpecific", "nud_hour_noSpecific_count", "nud_day_cycle_start", "nud_day_cycle_end", "nud_month_cycle_start", "nud_month_cycle_end", "nud_week_no" }.Select(n => Value(form, n)));
+                Assert.True(Checked(form, "radioBtn_week_last"));
+            }
+
+            using (QuartzCron form = Open("0 0 0 5-28 * ?"))
+            {
+                Assert.True(Checked(form, "radioBtn_day_noSpecific"));
+                Assert.Equal(new[] { 5m, 28m }, new[] { Value(form, "nud_day_noSpecific"), Value(form, "nud_day_noSpecific_Count") });
+            }
         }
 
         [Fact]
@@ -121,16 +154,7 @@ namespace BraveTra.Common.Tests
             Assert.Equal("0 0 9-17 * 3,11 ?", Text(form, "txtCron").Trim());
 
             Get<TextBox>(form, "text_Sec").Text = "x";
-            string caption = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { caption = open.Text; open.Close(); }
-            };
-            timer.Start();
-            Get<Button>(form, "btnOk").PerformClick();
-            timer.Stop();
-            Assert.Equal("信息", caption);
+            Assert.Equal("信息", ClosingOtherWindows(form, () => Get<Button>(form, "btnOk").PerformClick()));
             Assert.False(form.IsDisposed);
             Assert.Equal("0 0 12 * * ?", form.CronExpression);
 
