@@ -252,7 +252,11 @@ namespace BraveTra.Common.Tests
             }
             OverLoopback((sender, receiver) =>
             {
+                var calls = new ConcurrentQueue<List<byte[]>>();
+                SocketReceiveHelper.BeginRecvData(65536, receiver, calls.Enqueue);
                 receiver.Dispose();
+                Assert.True(SpinWait.SpinUntil(() => calls.Count > 0, 5000));
+                Assert.Null(calls.Single());
                 Assert.Null(receivers[0](receiver));
             });
         }
