@@ -13,8 +13,8 @@ namespace BraveTra.Common.Tests
             return (T)typeof(QuartzCron).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>Runs the action while a timer closes every other window; returns the caption of the last one closed.</summary>
-        static string ClosingOtherWindows(Form form, Action action)
+        /// <summary>Runs the action while a timer closes every window but form; returns the caption of the last one closed.</summary>
+        internal static string ClosingOtherWindows(Form form, Action action)
         {
             string caption = null;
             var timer = new Timer { Interval = 300 };

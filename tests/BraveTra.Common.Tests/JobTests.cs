@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
 using BraveTra.Common;
 using BraveTra.Common.Communication;
 using BraveTra.Common.Log;
@@ -268,16 +267,7 @@ namespace BraveTra.Common.Tests
             Assert.Equal(task.ID, p["uniqueID"]);
             Assert.Equal("Name", p["taskName"]);
 
-            string caption = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { caption = form.Text; form.Close(); }
-            };
-            timer.Start();
-            Utility.ExecReflectMethod("Missing.dll", "SampleTask", "Run", "Params", task);
-            timer.Stop();
-            Assert.Equal("错误", caption);
+            Assert.Equal("错误", CronDialogTests.ClosingOtherWindows(null, () => Utility.ExecReflectMethod("Missing.dll", "SampleTask", "Run", "Params", task)));
         }
 
         [Fact]
