@@ -183,25 +183,25 @@ namespace BraveTra.Common
 
 		private void btnGenerate_Click(object sender, EventArgs e)
 		{
-			string text = text_Sec.Text.Trim();
-			string text2 = text_Min.Text.Trim();
-			string text3 = text_Hour.Text.Trim();
-			string text4 = text_Day.Text.Trim();
-			string text5 = text_Mon.Text.Trim();
-			string text6 = text_Week.Text.Trim();
-			string text7 = text_Year.Text.Trim();
+			string second = text_Sec.Text.Trim();
+			string minute = text_Min.Text.Trim();
+			string hour = text_Hour.Text.Trim();
+			string day = text_Day.Text.Trim();
+			string month = text_Mon.Text.Trim();
+			string week = text_Week.Text.Trim();
+			string year = text_Year.Text.Trim();
 			// Blank fields become defaults: "*" for the first five, "?" for the sixth, and nothing
 			// for the seventh. With all fields blank the result is "* * * * * ? " with a trailing
 			// space.
 			txtCron.Text = string.Format("{0} {1} {2} {3} {4} {5} {6}", new object[]
 			{
-				string.IsNullOrEmpty(text) ? "*" : text,
-				string.IsNullOrEmpty(text2) ? "*" : text2,
-				string.IsNullOrEmpty(text3) ? "*" : text3,
-				string.IsNullOrEmpty(text4) ? "*" : text4,
-				string.IsNullOrEmpty(text5) ? "*" : text5,
-				string.IsNullOrEmpty(text6) ? "?" : text6,
-				string.IsNullOrEmpty(text7) ? "" : text7
+				string.IsNullOrEmpty(second) ? "*" : second,
+				string.IsNullOrEmpty(minute) ? "*" : minute,
+				string.IsNullOrEmpty(hour) ? "*" : hour,
+				string.IsNullOrEmpty(day) ? "*" : day,
+				string.IsNullOrEmpty(month) ? "*" : month,
+				string.IsNullOrEmpty(week) ? "?" : week,
+				string.IsNullOrEmpty(year) ? "" : year
 			});
 		}
 

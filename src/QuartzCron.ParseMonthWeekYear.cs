@@ -7,9 +7,9 @@ namespace BraveTra.Common
     {
         #region 加载Cron到界面
         /// <summary>
-        /// 根据日期表达式设置控件值
+        /// 根据月份表达式设置控件值
         /// </summary>
-        /// <param name="cron">Cron表达式的日部分</param>
+        /// <param name="cron">Cron表达式的月部分</param>
         private void _DoMonth(string cron)
         {
             try
@@ -115,7 +115,7 @@ namespace BraveTra.Common
         /// 根据星期表达式设置控件值
         /// </summary>
         /// <param name="cron">Cron表达式的周部分</param>
-        private void _DoWeek1(string cron)
+        private void _DoWeek(string cron)
         {
             try
             {
@@ -233,9 +233,9 @@ namespace BraveTra.Common
         }
 
         /// <summary>
-        /// 根据分钟小时表达式设置控件值
+        /// 根据年份表达式设置控件值
         /// </summary>
-        /// <param name="cron">Cron表达式的分钟部分</param>
+        /// <param name="cron">Cron表达式的年部分</param>
         private void _DoYear(string cron)
         {
             try

@@ -34,11 +34,7 @@ namespace BraveTra.Common
         {
             weekValueID = new Dictionary<string, int>();
             components = null;
-            DateTime l_before = DateTime.Now;
             InitializeComponent();
-            DateTime l_after = DateTime.Now;
-            TimeSpan l_time = l_after - l_before;
-            double l_del = l_time.TotalSeconds;
         }
 
         /// <summary>
@@ -135,7 +131,7 @@ namespace BraveTra.Common
                             _DoMonth(s);
                             break;
                         case 5:
-                            _DoWeek1(s);
+                            _DoWeek(s);
                             break;
                         case 6:
                             _DoYear(s);
