@@ -15,13 +15,13 @@ namespace BraveTra.Common
         /// Option bytes are compared as chars. Convert.ToChar(byte) maps 0–255 one-to-one onto
         /// U+0000–U+00FF, so chars built from received bytes match these values exactly.
         /// </summary>
-        private readonly char _cDOorment = Convert.ToChar(255);
-        private readonly char _cWILLorment = Convert.ToChar(253);
-        private readonly char _cWONTorment = Convert.ToChar(254);
-        private readonly char _cDONTorment = Convert.ToChar(251);
-        private readonly char _cINTORDERCommand = Convert.ToChar(252);
-        private readonly char _cSUBNEGOTIATIONorment = Convert.ToChar(250);
-        private readonly char _cSUBNEGOTIATIONENDorment = Convert.ToChar(240);
+        private readonly char _cIAC = Convert.ToChar(255);
+        private readonly char _cDO = Convert.ToChar(253);
+        private readonly char _cDONT = Convert.ToChar(254);
+        private readonly char _cWILL = Convert.ToChar(251);
+        private readonly char _cWONT = Convert.ToChar(252);
+        private readonly char _cSUBNEGOTIATION = Convert.ToChar(250);
+        private readonly char _cSUBNEGOTIATIONEND = Convert.ToChar(240);
 
         //recievd byte from server
         private byte[] _buffer = new byte[100000];
@@ -116,8 +116,8 @@ namespace BraveTra.Common
         {
             try
             {
-                Socket OBjSocket = (Socket)ar.AsyncState;
-                int bytesReceived = OBjSocket.EndReceive(ar);
+                Socket socket = (Socket)ar.AsyncState;
+                int bytesReceived = socket.EndReceive(ar);
                 if (bytesReceived > 0)
                 {
                     //对传入的字符串进行处理（替换\r，去掉\n）
@@ -170,7 +170,7 @@ namespace BraveTra.Common
 
                         // A reply is always sent, even with no commands queued.
                         ExecuteCommand();
-                        OBjSocket.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, new AsyncCallback(OnPacketReceived), OBjSocket);
+                        socket.BeginReceive(_buffer, 0, _buffer.Length, SocketFlags.None, new AsyncCallback(OnPacketReceived), socket);
 
                     }
                     catch (Exception err)
@@ -181,8 +181,8 @@ namespace BraveTra.Common
                 }
                 else
                 {
-                    OBjSocket.Shutdown(SocketShutdown.Both);
-                    OBjSocket.Close();
+                    socket.Shutdown(SocketShutdown.Both);
+                    socket.Close();
                 }
             }
             catch (Exception err)
@@ -224,16 +224,14 @@ namespace BraveTra.Common
         private string ParseTelnet(byte[] rcvdByte)
         {
             // Splits a packet into plain text and control commands. Each pass finds the first
-            // _cDOorment char. If one of the four option chars follows it, those three chars are
+            // _cIAC char. If one of the four option chars follows it, those three chars are
             // queued as one command and scanning continues after them; a subnegotiation is queued
             // whole, and other two-char commands are dropped. Text without that char is returned
-            // unchanged. Example: _cDOorment, _cWILLorment, 1 followed by login: queues
-            // one three-char command and returns login:. Any index error is rethrown as "Unable to
-            // parse telnet string".
+            // unchanged. Example: _cIAC, _cDO, 1 followed by login: queues one three-char command
+            // and returns login:. Any index error is rethrown as "Unable to parse telnet string".
             string line = "";
             string rcvd_prestr = "";
             string cmd = "";
-            string tcmd = "";
             bool done = false;
             int idx = 0;
             int subidx = 0;
@@ -253,7 +251,7 @@ namespace BraveTra.Common
                 while (!done)
                 {
                     int len = rcvd_prestr.Length;
-                    idx = rcvd_prestr.IndexOf(Convert.ToString(_cDOorment));
+                    idx = rcvd_prestr.IndexOf(Convert.ToString(_cIAC));
                     if (idx > len)
                         idx = rcvd_prestr.Length;
 
@@ -263,24 +261,23 @@ namespace BraveTra.Common
                         line += rcvd_prestr.Substring(0, idx);
 
                         char option = rcvd_prestr[idx + 1];
-                        if (option == _cWILLorment || option == _cWONTorment || option == _cDONTorment || option == _cINTORDERCommand)
+                        if (option == _cDO || option == _cDONT || option == _cWILL || option == _cWONT)
                         {
                             cmd = rcvd_prestr.Substring(idx, 3);
 
                             _ctrlQue.Add(cmd);
-                            string cmdtmp = rcvd_prestr.Substring(idx + 3);
-                            rcvd_prestr = cmdtmp;
+                            rcvd_prestr = rcvd_prestr.Substring(idx + 3);
                         }
-                        else if (option == _cDOorment)
+                        else if (option == _cIAC)
                         {
-                            // A doubled _cDOorment is one data char of that value.
-                            line += Convert.ToString(_cDOorment);
+                            // A doubled _cIAC is one data char of that value.
+                            line += Convert.ToString(_cIAC);
                             rcvd_prestr = rcvd_prestr.Substring(idx + 2);
                         }
-                        else if (option == _cSUBNEGOTIATIONorment)
+                        else if (option == _cSUBNEGOTIATION)
                         {
                             // The command runs to its end char, or to the end of the packet.
-                            subidx = rcvd_prestr.IndexOf(Convert.ToString(_cSUBNEGOTIATIONENDorment), idx);
+                            subidx = rcvd_prestr.IndexOf(Convert.ToString(_cSUBNEGOTIATIONEND), idx);
                             if (subidx == -1)
                                 subidx = rcvd_prestr.Length - 1;
                             cmd = rcvd_prestr.Substring(idx, subidx - idx + 1);
@@ -299,13 +296,12 @@ namespace BraveTra.Common
                         done = true;
                     }
                 }
-                tcmd = line;
             }
             catch (Exception err)
             {
                 throw new Exception("Unable to parse telnet string:" + err.Message);
             }
-            return tcmd;
+            return line;
         }
 
         //解析主机地址
@@ -319,12 +315,11 @@ namespace BraveTra.Common
 
         /// <summary>
         /// Turns one queued command into reply chars appended to _responseOption, and commands
-        /// shorter than three chars add nothing. A reply is _cDOorment, then a char chosen from the
+        /// shorter than three chars add nothing. A reply is _cIAC, then a char chosen from the
         /// command's second char, then the command's third char echoed back. If the third char is 1
-        /// or 3, the first mapping is used; otherwise the second. Example: _cDOorment,
-        /// _cWILLorment, 1 gives _cDOorment, _cDONTorment, 1, while with 5 in place of 1 it gives
-        /// _cDOorment, _cINTORDERCommand, 5. When the second char matches no branch, only the
-        /// _cDOorment prefix is added.
+        /// or 3, the first mapping is used; otherwise the second. Example: _cIAC, _cDO, 1 gives
+        /// _cIAC, _cWILL, 1, while with 5 in place of 1 it gives _cIAC, _cWONT, 5. When the second
+        /// char matches no branch, only the _cIAC prefix is added.
         /// </summary>
         private void ConstructReply(string strMsg)
         {
@@ -343,71 +338,71 @@ namespace BraveTra.Common
                 }
 
                 //回复命令都以0xff开头 
-                _responseOption += _cDOorment.ToString();
+                _responseOption += _cIAC.ToString();
 
                 if (bRes)
                 {
-                    if (option == _cWILLorment)
+                    if (option == _cDO)
                     {
-                        reply = _cDONTorment;
+                        reply = _cWILL;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cWONTorment)
+                    if (option == _cDONT)
                     {
-                        reply = _cINTORDERCommand;
+                        reply = _cWONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cDONTorment)
+                    if (option == _cWILL)
                     {
-                        reply = _cWILLorment;
+                        reply = _cDO;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cINTORDERCommand)
+                    if (option == _cWONT)
                     {
-                        reply = _cWONTorment;
+                        reply = _cDONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cSUBNEGOTIATIONorment)
+                    if (option == _cSUBNEGOTIATION)
                     {
                         optionCode = strMsg[3];    //0ption Code: 0x18:Term-Type; 0x20: TS SPEED; 0x23:X DISPLAY; 0x24: Environ; 0x27: New-Environ
                         if (optionCode == '1')
                         {
-                            reply = _cSUBNEGOTIATIONorment;
+                            reply = _cSUBNEGOTIATION;
                             _responseOption += reply.ToString();
                             _responseOption += response.ToString();
                             _responseOption += "0";
-                            _responseOption += _cDOorment.ToString();
-                            _responseOption += _cSUBNEGOTIATIONENDorment.ToString();
+                            _responseOption += _cIAC.ToString();
+                            _responseOption += _cSUBNEGOTIATIONEND.ToString();
                         }
                     }
                 }
                 else
                 {
-                    if (option == _cWILLorment)
+                    if (option == _cDO)
                     {
-                        reply = _cINTORDERCommand;
+                        reply = _cWONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cWONTorment)
+                    if (option == _cDONT)
                     {
-                        reply = _cINTORDERCommand;
+                        reply = _cWONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cDONTorment)
+                    if (option == _cWILL)
                     {
-                        reply = _cWONTorment;
+                        reply = _cDONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
-                    if (option == _cINTORDERCommand)
+                    if (option == _cWONT)
                     {
-                        reply = _cWONTorment;
+                        reply = _cDONT;
                         _responseOption += reply.ToString();
                         _responseOption += response.ToString();
                     }
@@ -430,8 +425,7 @@ namespace BraveTra.Common
                 byte[] byteCmd = new byte[msg.Length];
                 for (int i = 0; i < msg.Length; i++)
                 {
-                    byte b = Convert.ToByte(msg[i]);
-                    byteCmd[i] = b;
+                    byteCmd[i] = Convert.ToByte(msg[i]);
                 }
                 IAsyncResult ar = _connection.BeginSend(byteCmd, 0, byteCmd.Length, SocketFlags.None, null, _connection);
                 //  Send the comand
@@ -455,22 +449,22 @@ namespace BraveTra.Common
             // until the deadline passes. Example: a timeout of 10 puts the deadline 100,000,000
             // ticks, that is 10 s, ahead. Because _responseData is replaced on each packet, the
             // text must arrive within one packet.
-            long resTiciCount;
+            long deadlineTicks;
 
             //set the response timeout to be whatever the it is set to now
             DateTime now = DateTime.Now;
             now = now.AddSeconds(_commandTimeout);
-            resTiciCount = now.Ticks;  //输入的时间转换为计数器的时间计数
+            deadlineTicks = now.Ticks;  //输入的时间转换为计数器的时间计数
 
-            long tdiff = 0;
+            long nowTicks = 0;
 
             //check for error
             while (_responseData.ToLower().IndexOf(DataToWaitFor.ToLower()) == -1)
             {
                 now = DateTime.Now;
-                tdiff = now.Ticks;
+                nowTicks = now.Ticks;
 
-                if (tdiff > resTiciCount)
+                if (nowTicks > deadlineTicks)
                 {
                     throw new Exception("Error Waiting For Response To:" + DataToWaitFor);
                 }
@@ -509,8 +503,7 @@ namespace BraveTra.Common
             byte[] bytes = new byte[chars.Length];
             for (int j = 0; j < chars.Length; j++)
             {
-                int i = (int)chars[j];
-                bytes[j] = (byte)i;
+                bytes[j] = (byte)chars[j];
             }
 
             Encoding encode = Encoding.GetEncoding("GB18030");    //客户端编码
