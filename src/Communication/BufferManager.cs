@@ -99,9 +99,9 @@ namespace BraveTra.Common.Communication
         }
 
         // short 형변수를 write한다.
-        private void Write(short value, bool isNetword)
+        private void Write(short value, bool isNetwork)
         {
-            if (isNetword)
+            if (isNetwork)
             {
                 // Converts to big-endian before BitConverter emits the bytes in host order.
                 value = IPAddress.HostToNetworkOrder(value);

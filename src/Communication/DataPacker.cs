@@ -104,7 +104,7 @@ namespace BraveTra.Common.Communication
             {
                 // Every field is declared as a string ('S') with the maximum int width. Missing
                 // values are padded with "". Extra values beyond fieldName.Count are ignored.
-                packer.AddField(fieldName[i], (sbyte)'S', 2147483647, (fieldValue.Count > i ? fieldValue[i] : ""));
+                packer.AddField(fieldName[i], (sbyte)'S', int.MaxValue, (fieldValue.Count > i ? fieldValue[i] : ""));
             }
 
             packer.EndPack();
@@ -122,10 +122,10 @@ namespace BraveTra.Common.Communication
         {
             var head = Helper.HostToNetworkOrder(bufferLengthLrc);
             var back = Helper.HostToNetworkOrder(funcId);
-            var body = ((IEnumerable<byte>)head).Concat((IEnumerable<byte>)back).Concat((IEnumerable<byte>)this.Data).ToArray<byte>();
+            var body = head.Concat(back).Concat(this.Data).ToArray();
             // The outer 4-byte length counts only the body after it. Example: a 20-byte Data gives
             // body = 4+4+20 = 28, so the frame is 32 bytes long and starts with 28.
-            return ((IEnumerable<byte>)Helper.HostToNetworkOrder(body.Length)).Concat<byte>((IEnumerable<byte>)body).ToArray<byte>();
+            return Helper.HostToNetworkOrder(body.Length).Concat(body).ToArray();
         }
 
         /// <summary>

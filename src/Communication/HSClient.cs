@@ -36,7 +36,7 @@ namespace BraveTra.Common.Communication
 
         private Thread mSendWork;
 
-        private Thread mHeartBeat;
+        private Thread mRecvWork;
 
         private Queue<byte[]> mQueueSend;
 
@@ -47,7 +47,7 @@ namespace BraveTra.Common.Communication
         //是否线程结束
         private volatile bool isThreadStoped = false;
 
-        private volatile bool isHeatBreakStoped = false;
+        private volatile bool isRecvStoped = false;
 
         private int mMaxDataLength;
 
@@ -64,7 +64,7 @@ namespace BraveTra.Common.Communication
             this.synclock = new object();
 
             isThreadStoped = false;
-            isHeatBreakStoped = false;
+            isRecvStoped = false;
 
             this.mMaxDataLength = 65536;
 
@@ -115,9 +115,9 @@ namespace BraveTra.Common.Communication
                     this.ClientSocket.OnSocketDroped += new EventHandler<SocketDropArgs>(ClientSocket_OnSocketDroped);
 
                     //接收线程
-                    this.mHeartBeat = new System.Threading.Thread(SocketHeatThread);
-                    this.mHeartBeat.IsBackground = true;
-                    this.mHeartBeat.Start();
+                    this.mRecvWork = new System.Threading.Thread(RecvThread);
+                    this.mRecvWork.IsBackground = true;
+                    this.mRecvWork.Start();
 
                     // The queue is created after the receive thread starts but before the send
                     // thread, which reads it without a null check.
@@ -227,12 +227,12 @@ namespace BraveTra.Common.Communication
         /// <summary>
         /// 线程接收数据
         /// </summary>
-        private void SocketHeatThread()
+        private void RecvThread()
         {
             // Clearing the flag on entry means a Dispose that runs before this thread starts does
             // not stop it.
-            isHeatBreakStoped = false;
-            while (!isHeatBreakStoped)
+            isRecvStoped = false;
+            while (!isRecvStoped)
             {
                 try
                 {
@@ -292,7 +292,7 @@ namespace BraveTra.Common.Communication
                 {
                     // Other exceptions are logged and the loop retries immediately with no delay.
                     Log.Log.MgrWriteLog(LogLevel.LOG_LEVEL_INFO, LOG_NAME,
-                            "SocketHeatThread Exception ", ex.Message + "\r\n" + ex.StackTrace);
+                            "RecvThread Exception ", ex.Message + "\r\n" + ex.StackTrace);
                 }
             }
         }
@@ -302,7 +302,7 @@ namespace BraveTra.Common.Communication
             // Both threads see these flags only at the top of their loops, so a blocked receive or
             // a queue drain finishes first.
             this.isThreadStoped = true;
-            this.isHeatBreakStoped = true;
+            this.isRecvStoped = true;
             if (this.ClientSocket != null)
                 this.ClientSocket.Dispose();
         }

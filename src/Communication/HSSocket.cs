@@ -39,7 +39,6 @@ namespace BraveTra.Common.Communication
         /// 发送队列线程标识
         /// </summary>
         private volatile bool m_isDisposed = false;
-        readonly object objLock1 = new object();
         #endregion
 
         #region Properties
@@ -109,11 +108,11 @@ namespace BraveTra.Common.Communication
                             Log.Log.MgrWriteLog(LogLevel.Error, mLogModelName, string.Format("本地地址:{0}\t远程地址:{1}\t发送时长:{2:F2} ms\t接收超时时间:{3}", this.Socket.LocalEndPoint, this.Socket.RemoteEndPoint, ts.TotalMilliseconds, this.Socket.ReceiveTimeout), string.Format("Send方法，实际发送的字节:{0}\t请求发送的字节数:{1}", number, item.Length));
                         }
                     }
-                    catch (SocketException e1)
+                    catch (SocketException sex)
                     {
                         if (OnSocketDroped != null)
                         {
-                            OnSocketDroped(this, new SocketDropArgs(this.Socket, e1, item));
+                            OnSocketDroped(this, new SocketDropArgs(this.Socket, sex, item));
                         }
                     }
                     catch (Exception ex)
@@ -145,11 +144,11 @@ namespace BraveTra.Common.Communication
                     Log.Log.MgrWriteLog(LogLevel.Error, mLogModelName, string.Format("本地地址:{0}\t远程地址:{1}\t发送时长:{2:F2} ms\t接收超时时间:{3}", this.Socket.LocalEndPoint, this.Socket.RemoteEndPoint, ts.TotalMilliseconds, this.Socket.ReceiveTimeout), string.Format("Send方法，实际发送的字节:{0}\t请求发送的字节数:{1}", number, data.Length));
                 }
             }
-            catch (SocketException e1)
+            catch (SocketException sex)
             {
                 if (OnSocketDroped != null)
                 {
-                    OnSocketDroped(this, new SocketDropArgs(this.Socket, e1, data));
+                    OnSocketDroped(this, new SocketDropArgs(this.Socket, sex, data));
                 }
             }
             catch (Exception ex)

@@ -15,7 +15,7 @@ namespace BraveTra.Common.Communication
         /// <param name="logJson">日志内容</param>
         public LogDataPacker(string logJson)
         {
-            int funcid = (int)FunctionConst.ReportTaskDllLog;
+            int funcid = FunctionConst.ReportTaskDllLog;
             List<string> _colName = new List<string>() { LogDataPacker.LogEntity };
             List<object> _colValue = new List<object>() { logJson };
             base.Initialize(funcid, base.Pack(_colName, _colValue));

@@ -43,27 +43,20 @@ namespace BraveTra.Common.Communication
         /// <param name="beginRecvDataCallBack">收完数据回调</param>
         public static void BeginRecvData(int recvBufferLength, Socket recvSocket, BeginRecvDataCallBack beginRecvDataCallBack)
         {
-            var s = new
-            {
-                recvSocket,
-                beginRecvDataCallBack,
-                recvBufferLength
-            };
             List<byte[]> packetList = new List<byte[]>();
 
             try
             {
-                byte[] byRecvBuffer = new byte[s.recvBufferLength];
-                object obj = new object();
+                byte[] byRecvBuffer = new byte[recvBufferLength];
 
-                IAsyncResult rs = s.recvSocket.BeginReceive(byRecvBuffer, 0, byRecvBuffer.Length, SocketFlags.None, (async) =>
+                recvSocket.BeginReceive(byRecvBuffer, 0, byRecvBuffer.Length, SocketFlags.None, (async) =>
                 {
-                    if (s.recvSocket == null)
+                    if (recvSocket == null)
                         return;
 
                     try
                     {
-                        int rl = s.recvSocket.EndReceive(async);
+                        int rl = recvSocket.EndReceive(async);
 
                         if (rl >= 4)
                         {
@@ -89,30 +82,30 @@ namespace BraveTra.Common.Communication
                                     byte[] packetGluedData = new byte[packetGluedLen];
                                     Array.Copy(byRecvBuffer, hasData + 4, packetGluedData, 0, packetGluedLen);//粘包数据
 
-                                    List<byte[]> packetGlued = RecvData(s.recvBufferLength, s.recvSocket, ref packetGluedData);//粘包数据未读完继续读数据(下次读时先读粘包数据)
+                                    List<byte[]> packetGlued = RecvData(recvBufferLength, recvSocket, ref packetGluedData);//粘包数据未读完继续读数据(下次读时先读粘包数据)
                                     if (packetGlued != null && packetGlued.Count > 0)
                                         packetList = packetList.Concat(packetGlued).ToList();
                                 }
                                 #endregion
 
-                                if (s.beginRecvDataCallBack != null)
-                                    s.beginRecvDataCallBack(packetList);
+                                if (beginRecvDataCallBack != null)
+                                    beginRecvDataCallBack(packetList);
                             }
                             else
                             {
                                 int readedLength = rl - 4;//已读掉头和一些包体数据
                                 int needRecvLength = packetLength - readedLength > byRecvBuffer.Length ? byRecvBuffer.Length : packetLength - readedLength;//需要接收数量
 
-                                byRecvBuffer = new byte[s.recvBufferLength];
+                                byRecvBuffer = new byte[recvBufferLength];
 
-                                while ((rl = s.recvSocket.Receive(byRecvBuffer, 0, needRecvLength, SocketFlags.None)) > 0)
+                                while ((rl = recvSocket.Receive(byRecvBuffer, 0, needRecvLength, SocketFlags.None)) > 0)
                                 {
                                     packetData = GrowPacketBuffer(packetData, readedLength + rl, packetLength);
                                     Array.Copy(byRecvBuffer, 0, packetData, readedLength, rl);
                                     readedLength = readedLength + rl;
                                     needRecvLength = packetLength - readedLength > byRecvBuffer.Length ? byRecvBuffer.Length : packetLength - readedLength;
 
-                                    byRecvBuffer = new byte[s.recvBufferLength];
+                                    byRecvBuffer = new byte[recvBufferLength];
 
                                     if (readedLength >= packetLength)
                                     {
@@ -124,23 +117,23 @@ namespace BraveTra.Common.Communication
                                 else
                                     packetList.Add(packetData);
 
-                                if (s.beginRecvDataCallBack != null)
-                                    s.beginRecvDataCallBack(packetList);
+                                if (beginRecvDataCallBack != null)
+                                    beginRecvDataCallBack(packetList);
                             }
                         }
                         else if (rl > 0)//包头未收全,连同后续数据交给RecvData
                         {
                             byte[] packetRest = new byte[rl];
                             Array.Copy(byRecvBuffer, packetRest, rl);
-                            packetList = RecvData(s.recvBufferLength, s.recvSocket, ref packetRest);
-                            if (s.beginRecvDataCallBack != null)
-                                s.beginRecvDataCallBack(packetList);
+                            packetList = RecvData(recvBufferLength, recvSocket, ref packetRest);
+                            if (beginRecvDataCallBack != null)
+                                beginRecvDataCallBack(packetList);
                         }
                         else//说明对端关闭了连接
                         {
-                            if (s.beginRecvDataCallBack != null)
+                            if (beginRecvDataCallBack != null)
                             {
-                                s.beginRecvDataCallBack(null);
+                                beginRecvDataCallBack(null);
                             }
                         }
 
@@ -148,10 +141,10 @@ namespace BraveTra.Common.Communication
                     catch (Exception ex)
                     {
                         Log.Log.MgrWriteLog(LogLevel.Error, logCatalog, "RecvData Exception", ex.Message + "\n" + ex.StackTrace);
-                        if (s.beginRecvDataCallBack != null)
-                            s.beginRecvDataCallBack(null);
+                        if (beginRecvDataCallBack != null)
+                            beginRecvDataCallBack(null);
                     }
-                }, obj);
+                }, null);
             }
             catch (Exception ex)
             {
@@ -176,10 +169,8 @@ namespace BraveTra.Common.Communication
                 int rl = 0;
 
                 #region 上次的遗留会话
-                int packetFix = 0;
                 if (lastRecvRestPacket != null && lastRecvRestPacket.Length != 0)
                 {
-                    packetFix = lastRecvRestPacket.Length;
                     rl = lastRecvRestPacket.Length;
                     Array.Copy(lastRecvRestPacket, 0, byRecvBuffer, 0, lastRecvRestPacket.Length);
                     lastRecvRestPacket = null;
@@ -253,13 +244,11 @@ namespace BraveTra.Common.Communication
                     int needRecvLength = packetLength - readedLength > byRecvBuffer.Length ? byRecvBuffer.Length : packetLength - readedLength;
 
                     byRecvBuffer = new byte[recvBufferLength];
-                    int count = 0;//接受次数
 
                     try
                     {
                         while ((rl = recvSocket.Receive(byRecvBuffer, 0, needRecvLength, SocketFlags.None)) > 0)
                         {
-                            count++;
                             packetData = GrowPacketBuffer(packetData, readedLength + rl, packetLength);
                             Array.Copy(byRecvBuffer, 0, packetData, readedLength, rl);
                             readedLength = readedLength + rl;
@@ -317,10 +306,8 @@ namespace BraveTra.Common.Communication
                 int rl = 0;
 
                 #region 上次的遗留会话
-                int packetFix = 0;
                 if (lastRecvRestPacket != null && lastRecvRestPacket.Length != 0)
                 {
-                    packetFix = lastRecvRestPacket.Length;
                     rl = lastRecvRestPacket.Length;
                     Array.Copy(lastRecvRestPacket, 0, byRecvBuffer, 0, lastRecvRestPacket.Length);
                     lastRecvRestPacket = null;

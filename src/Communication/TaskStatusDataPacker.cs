@@ -18,7 +18,7 @@ namespace BraveTra.Common.Communication
 
         public TaskStatusDataPacker(ReportTaskStatusType type, string tastStatusJson)
         {
-            int funcid = (int)FunctionConst.TaskStatus;
+            int funcid = FunctionConst.TaskStatus;
             List<string> _colName = new List<string>() 
             { 
                 TaskStatusDataPacker.ReportType, 
