@@ -34,7 +34,7 @@ namespace BraveTra.Common
             //写出列名称
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                data += dt.Columns[i].ColumnName.ToString();
+                data += dt.Columns[i].ColumnName;
                 if (i < dt.Columns.Count - 1)
                 {
                     data += ",";

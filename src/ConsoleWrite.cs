@@ -12,7 +12,7 @@ namespace BraveTra.Common
         private static readonly ConsoleWrite _instance = new ConsoleWrite();
         private Thread _threadConsole;
         private Queue<string> _consoleQue;
-        private object _getLatestVersionDirLockObj;
+        private object _consoleQueLock;
 
         public static ConsoleWrite Instance
         {
@@ -20,7 +20,7 @@ namespace BraveTra.Common
         }
         private ConsoleWrite()
         {
-            _getLatestVersionDirLockObj = new object();
+            _consoleQueLock = new object();
             _consoleQue = new Queue<string>();
             _threadConsole = new Thread(ReadConsole);
             // A background thread, so the endless reader loop does not keep the process alive.
@@ -33,7 +33,7 @@ namespace BraveTra.Common
         /// </summary>
         public void WriteLine(string msg)
         {
-            lock (_getLatestVersionDirLockObj)
+            lock (_consoleQueLock)
             {
                 _consoleQue.Enqueue(msg);
             }
@@ -50,7 +50,7 @@ namespace BraveTra.Common
                 while (_consoleQue.Count > 0)
                 {
                     string msg;
-                    lock (_getLatestVersionDirLockObj)
+                    lock (_consoleQueLock)
                     {
                         msg = _consoleQue.Dequeue();
                     }

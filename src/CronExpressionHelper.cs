@@ -8,7 +8,7 @@ namespace BraveTra.Common
 {
     public static class CronExpressionHelper
     {
-        static IScheduler _schduler = null;
+        static IScheduler _scheduler = null;
         /// <summary>
         /// 单例获取一个schduler
         /// </summary>
@@ -17,13 +17,13 @@ namespace BraveTra.Common
         {
             // Created lazily without a lock. Nothing here starts the scheduler, so jobs placed on
             // it are not run.
-            if (_schduler == null)
+            if (_scheduler == null)
             {
                 ISchedulerFactory factory = new StdSchedulerFactory();
-                _schduler = factory.GetScheduler().GetAwaiter().GetResult();
+                _scheduler = factory.GetScheduler().GetAwaiter().GetResult();
             }
 
-            return _schduler;
+            return _scheduler;
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace BraveTra.Common
                 ICronTrigger cronTrigger = (ICronTrigger)TriggerBuilder.Create().WithIdentity(triggerKey, triggerGroup).WithCronSchedule(cronExpress).Build();
 
                 //计算当前设置的cron表达式在哪个时间执行
-                var triggerDate = GetScheduler().ScheduleJob(job, cronTrigger).GetAwaiter().GetResult();
+                GetScheduler().ScheduleJob(job, cronTrigger).GetAwaiter().GetResult();
 
                 //设置完就删除这个任务
                 GetScheduler().Clear().GetAwaiter().GetResult();
@@ -78,7 +78,6 @@ namespace BraveTra.Common
             // control is only checked for null; a null control returns cron unchanged and shows no
             // dialog. The dialog result is not checked, so the form's CronExpression is returned
             // however the dialog was closed.
-            string errorMsg = "";
             string newCron = cron;
 
             if (control == null) return newCron;
@@ -104,7 +103,6 @@ namespace BraveTra.Common
         {
             // Reuses the caller's form. Both properties are reset to cron before showing, so no
             // earlier value carries over.
-            string errorMsg = "";
             string newCron = cron;
 
             if (control == null) return newCron;

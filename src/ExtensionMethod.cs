@@ -18,8 +18,7 @@ namespace BraveTra.Common
             // stays "0".
             if (origString.StartsWith("0") && origString.Length > 1)
             {
-                string strResult = origString.Substring(1);
-                return strResult;
+                return origString.Substring(1);
             }
             else
                 return origString;

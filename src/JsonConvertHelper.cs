@@ -16,8 +16,7 @@ namespace BraveTra.Common
 
         public static T JsonToObject<T>(string json)
         {
-            T t = JsonConvert.DeserializeObject<T>(json);
-            return t;
+            return JsonConvert.DeserializeObject<T>(json);
         }
 
         /// <summary>
@@ -26,8 +25,7 @@ namespace BraveTra.Common
         /// </summary>
         public static object JsonToObject(string json)
         {
-            object t = JsonConvert.DeserializeObject(json);
-            return t;
+            return JsonConvert.DeserializeObject(json);
         }
     }
 }

@@ -196,9 +196,7 @@ namespace BraveTra.Common
         /// <returns></returns>
         public IT2Packer GetNewT2Packer()
         {
-            IT2Packer packer;
-            packer = m_t2.GetT2Packer();
-            return packer;
+            return m_t2.GetT2Packer();
         }
 
         /// <summary>
@@ -207,9 +205,7 @@ namespace BraveTra.Common
         /// <returns>新的T1数据包</returns>
         public IT2Packer GetNewT1Packer()
         {
-            IT2Packer packer;
-            packer = m_t2.GetT2Packer(1);
-            return packer;
+            return m_t2.GetT2Packer(1);
         }
 
 
@@ -220,9 +216,7 @@ namespace BraveTra.Common
         /// <returns>新的T2应答数据包</returns>
         public IT2UnPacker GetNewT2UnPacker(byte[] buffer)
         {
-            IT2UnPacker unpacker;
-            unpacker = m_t2.GetT2UnPacker(buffer);
-            return unpacker;
+            return m_t2.GetT2UnPacker(buffer);
         }
 
 

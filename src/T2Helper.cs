@@ -62,12 +62,12 @@ namespace BraveTra.Common
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private DBFactory _D_bFactory;
+        private DBFactory _dbFactory;
 
         public DBFactory DBFactory
         {
-            get { return _D_bFactory; }
-            set { _D_bFactory = value; }
+            get { return _dbFactory; }
+            set { _dbFactory = value; }
         }
 
         private T2Helper(bool isThrowException = true)

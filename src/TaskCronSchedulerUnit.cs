@@ -1,5 +1,4 @@
 using Quartz;
-using Quartz.Util;
 using System;
 using System.Text;
 using System.Threading.Tasks;
@@ -35,8 +34,6 @@ namespace BraveTra.Common
 			{
 				// The tag is built from the orders and the CronTime Guid; a missing CronTime
 				// leaves the Guid part empty instead of throwing.
-				string thisTaskGroupOrder = TaskGroupOrder;
-				string thisTaskOrder = TaskOrder;
 				string thisCronTimeGuid = "";
 				try
 				{
@@ -45,8 +42,7 @@ namespace BraveTra.Common
 				catch (Exception)
 				{
 				}
-				string guidInfo = string.Format(@"Job_TG_{0}_T_{1}_Guid_{2}", thisTaskGroupOrder, thisTaskOrder, thisCronTimeGuid);
-				return guidInfo;
+				return string.Format(@"Job_TG_{0}_T_{1}_Guid_{2}", TaskGroupOrder, TaskOrder, thisCronTimeGuid);
 			}
 		}
 
@@ -94,15 +90,14 @@ namespace BraveTra.Common
 
 		public virtual Task Execute(IJobExecutionContext context)
 		{
-			JobKey key = context.JobDetail.Key;
 			JobDataMap dataMap = context.JobDetail.JobDataMap;
 
 			// The job data map is expected to hold the CronTime Guid under "cronTimeGuid" and the
 			// unit itself under that Guid; the event fires on that stored unit, not on the
 			// instance Quartz created.
-			string thisCronTimeGuid = ((StringKeyDirtyFlagMap)context.JobDetail.JobDataMap).GetString("cronTimeGuid");
+			string thisCronTimeGuid = dataMap.GetString("cronTimeGuid");
 
-			TaskCronSchedulerUnit taskCronSchedulerUnit = (TaskCronSchedulerUnit)((DirtyFlagMap<string, object>)context.JobDetail.JobDataMap).Get(thisCronTimeGuid);
+			TaskCronSchedulerUnit taskCronSchedulerUnit = (TaskCronSchedulerUnit)dataMap.Get(thisCronTimeGuid);
 			// A unit with no subscribers is skipped; a missing map entry makes the cast fail with
 			// an exception.
 			if (taskCronSchedulerUnit.TaskCronEventHandler != null)

@@ -67,12 +67,10 @@ namespace BraveTra.Common
             {
                 stringTime = stringTime.PadLeft(6, '0');        
             }
-			DateTime currentTime = DateTime.Now;
 			DateTime dateTime;
             // Hours must be 00 to 23 and minutes and seconds 00 to 59; e.g. 240000 fails.
-            bool result = DateTime.TryParseExact(stringTime, @"HHmmss", System.Globalization.CultureInfo.CurrentCulture,
+            return DateTime.TryParseExact(stringTime, @"HHmmss", System.Globalization.CultureInfo.CurrentCulture,
                     System.Globalization.DateTimeStyles.None, out dateTime);
-            return result;
 		}
 
 		/// <summary>

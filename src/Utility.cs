@@ -36,43 +36,43 @@ namespace BraveTra.Common
                     return;
                 }
 
-                var type = typeof(TaskBase).FullName;
+                var taskBaseName = typeof(TaskBase).FullName;
                 var assembly = Assembly.LoadFile(dllFullpath);
-                foreach (Type m in assembly.GetExportedTypes())
+                foreach (Type exportedType in assembly.GetExportedTypes())
                 {
                     // A type qualifies only if it is a public, non-abstract class assignable to
                     // TaskBase as loaded from the BraveTra.ITask assembly. The name is then matched
                     // exactly, and every exported type that qualifies and matches is created and
                     // run.
-                    if (m != null && m.IsClass && m.IsPublic && !m.IsAbstract && Assembly.Load("BraveTra.ITask").GetType(type).IsAssignableFrom(m))
+                    if (exportedType != null && exportedType.IsClass && exportedType.IsPublic && !exportedType.IsAbstract && Assembly.Load("BraveTra.ITask").GetType(taskBaseName).IsAssignableFrom(exportedType))
                     {
-                        if (m.Name == className)
+                        if (exportedType.Name == className)
                         {
-                            object instance = Activator.CreateInstance(m);
-                            Dictionary<string, string> p = new Dictionary<string, string>();
+                            object instance = Activator.CreateInstance(exportedType);
+                            Dictionary<string, string> settings = new Dictionary<string, string>();
                             // With a null task the plug-in still gets its settings property, but
                             // as an empty dictionary.
                             if (task != null)
                             {
-                                p.Add("taskgroupOrder", task.TaskGroupOrder.ToString());
-                                p.Add("taskgroupName", task.TaskGroupName);
-                                p.Add("uniqueID", task.ID);
-                                p.Add("taskName", task.TaskName);
+                                settings.Add("taskgroupOrder", task.TaskGroupOrder.ToString());
+                                settings.Add("taskgroupName", task.TaskGroupName);
+                                settings.Add("uniqueID", task.ID);
+                                settings.Add("taskName", task.TaskName);
                             }
                             // A missing property or method is skipped without any message, so a
                             // misspelled name does nothing at all.
-                            var pp = m.GetProperty(paramName);
-                            if (pp != null)
+                            var settingsProperty = exportedType.GetProperty(paramName);
+                            if (settingsProperty != null)
                             {
-                                pp.SetValue(instance, p, null);
+                                settingsProperty.SetValue(instance, settings, null);
                             }
-                            var mm = m.GetMethod(methodName);
-                            if (mm != null)
+                            var method = exportedType.GetMethod(methodName);
+                            if (method != null)
                             {
                                 // The method is invoked with no arguments, so it must be
                                 // parameterless. Exceptions it throws come back wrapped and reach
                                 // the catch below, which shows only the wrapper's message.
-                                mm.Invoke(instance, null);
+                                method.Invoke(instance, null);
                             }
                         }
                     }
@@ -154,8 +154,8 @@ namespace BraveTra.Common
             {
                 // Takes the first address the resolver returns, which may not be the adapter you
                 // expect. The Address property is for IPv4 only and throws for an IPv6 entry.
-                IPAddress Object = new IPAddress(Dns.GetHostByName(Dns.GetHostName()).AddressList[0].Address);
-                return Object.ToString();
+                IPAddress address = new IPAddress(Dns.GetHostByName(Dns.GetHostName()).AddressList[0].Address);
+                return address.ToString();
             }
         }
 
@@ -219,7 +219,7 @@ namespace BraveTra.Common
             {
                 return "";
             }
-            byte[] bts = Encoding.UTF8.GetBytes(rawString.ToString());
+            byte[] bts = Encoding.UTF8.GetBytes(rawString);
             byte[] zippedTs = Compress(bts);
             return System.Convert.ToBase64String(zippedTs);
         }
@@ -250,7 +250,7 @@ namespace BraveTra.Common
 
             // Throws FormatException for text that is not valid Base64 and InvalidDataException
             // for bytes that are not gzip.
-            byte[] zippedBytes = System.Convert.FromBase64String(zippedString.ToString());
+            byte[] zippedBytes = System.Convert.FromBase64String(zippedString);
             return Encoding.UTF8.GetString(Decompress(zippedBytes));
         }
         public static byte[] Decompress(byte[] zippedData)
@@ -290,7 +290,7 @@ namespace BraveTra.Common
             // holds "c" only as " c", so looking up "c" is false, because only the whole string
             // and sub are trimmed.
             var array = str.Trim().Split(new char[] { spl }, StringSplitOptions.RemoveEmptyEntries);
-            return array.Contains(sub.Trim()) ? true : false;
+            return array.Contains(sub.Trim());
         }
         /// <summary>
         /// 字符串数组含有子串
@@ -303,7 +303,7 @@ namespace BraveTra.Common
             if (strlist == null || sub == null || strlist.Length < 1)
                 return false;
             // The list items are not trimmed, only sub, so an item stored as " x" never matches.
-            return strlist.Contains(sub.Trim()) ? true : false;
+            return strlist.Contains(sub.Trim());
         }
         /// <summary>
         /// 字符串列表含有子列表
@@ -316,11 +316,11 @@ namespace BraveTra.Common
         {
             if (str == null || sub == null)
                 return false;
-            var array1 = str.Trim().Split(new char[] { spl }, StringSplitOptions.RemoveEmptyEntries);
-            var array2 = sub.Trim().Split(new char[] { spl }, StringSplitOptions.RemoveEmptyEntries);
+            var items = str.Trim().Split(new char[] { spl }, StringSplitOptions.RemoveEmptyEntries);
+            var subItems = sub.Trim().Split(new char[] { spl }, StringSplitOptions.RemoveEmptyEntries);
             // True when every item of sub occurs in str, so a sub made only of separators (e.g.
             // ",") is always contained.
-            return array2.All(p => array1.Contains(p));
+            return subItems.All(p => items.Contains(p));
         }
         /// <summary>
         /// 字符串列表含有子列表

@@ -31,8 +31,8 @@ namespace BraveTra.Common.Log
             _stop = false;
             // The thread is not marked as a background thread, so the process keeps running until
             // StopWriteLog is called.
-            t = new Thread(WriteLog);
-            t.Start();
+            _writeThread = new Thread(WriteLog);
+            _writeThread.Start();
         }
 
         private class LogObject
@@ -50,7 +50,7 @@ namespace BraveTra.Common.Log
         }
 
         private static Queue<LogObject> _logQueue;
-        private static Thread t;
+        private static Thread _writeThread;
         private static object _lockMove;
         private static object _lockLogQueue;
         private static volatile bool _stop;
@@ -92,7 +92,7 @@ namespace BraveTra.Common.Log
             }
         }
 
-        private static void EnqueenLog(string pathName ,string log,DateTime logDateTime)
+        private static void EnqueueLog(string pathName ,string log,DateTime logDateTime)
         {
             lock (_lockLogQueue)
             {
@@ -110,11 +110,11 @@ namespace BraveTra.Common.Log
                 MoveLogToHistory(logObject.LogDateTime);
                 using (var fs = new FileStream(logObject.PathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
                 {
-                    var m_streamWriter = new StreamWriter(fs, Encoding.Default);
-                    m_streamWriter.WriteLine(logObject.Log);
-                    m_streamWriter.Flush();
+                    var streamWriter = new StreamWriter(fs, Encoding.Default);
+                    streamWriter.WriteLine(logObject.Log);
+                    streamWriter.Flush();
                     fs.Flush();
-                    m_streamWriter.Close();
+                    streamWriter.Close();
                     fs.Close();
                 }
             }
@@ -129,11 +129,11 @@ namespace BraveTra.Common.Log
             {
                 using (var fs = new FileStream(pathName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
                 {
-                    var m_streamWriter = new StreamWriter(fs, Encoding.Default);
-                    m_streamWriter.WriteLine(log);
-                    m_streamWriter.Flush();
+                    var streamWriter = new StreamWriter(fs, Encoding.Default);
+                    streamWriter.WriteLine(log);
+                    streamWriter.Flush();
                     fs.Flush();
-                    m_streamWriter.Close();
+                    streamWriter.Close();
                     fs.Close();
                 }
             }
@@ -190,25 +190,25 @@ namespace BraveTra.Common.Log
                                 var logHistoryDir = Path.Combine(logSubRoot, GetLogCreationTime(file).ToString("yyyyMMdd")); //归档日志路径
                                 if (!Directory.Exists(logHistoryDir))
                                     Directory.CreateDirectory(logHistoryDir);
-                                var   moveToPath1 = Path.Combine(logHistoryDir, file.Name); //归档路径 默认无重名文件
+                                var archivePath = Path.Combine(logHistoryDir, file.Name); //归档路径 默认无重名文件
                                 try
                                 {
                                     if (File.Exists(file.FullName))
                                     {
                                         // Moves never overwrite. A file that already exists gets a
                                         // GUID suffix, e.g. a.log becomes a.log.<32 hex>.
-                                        var moveToPath = GetUnUsedPath(moveToPath1);
+                                        var moveToPath = GetUnUsedPath(archivePath);
                                         file.MoveTo(moveToPath);
                                     }
                                 }
                                 catch (Exception exMove)
                                 {
-                                    var logMessageExceptionFile = GetDiskLogFileName(string.Format("exception.log"));
-                                    var logMessageExceptionContent = string.Format("{0}", exMove.Message + "\r\n" + exMove.StackTrace);
+                                    var logMessageExceptionFile = GetDiskLogFileName("exception.log");
+                                    var logMessageExceptionContent = exMove.Message + "\r\n" + exMove.StackTrace;
                                     // The move error is queued, not written directly. The next
                                     // drain writes it after archiving has already been marked done
                                     // for the day.
-                                    EnqueenLog(logMessageExceptionFile,logMessageExceptionContent,DateTime.Now);
+                                    EnqueueLog(logMessageExceptionFile,logMessageExceptionContent,DateTime.Now);
                                 }
                             }
                         }
@@ -274,7 +274,7 @@ namespace BraveTra.Common.Log
                 var logFileName = GetDiskLogFileName(string.Format("{0}_{1}_{2}.log", LogRole.Mgr, user, dateNow.ToString("yyyyMMdd")));
                 var log = String.Format("{0}[{1}][pid={2},role={3}][{4}][{5}]",
                           dateNow.ToString("yyyy-MM-dd HH:mm:ss.fff"), logLevel, Process.GetCurrentProcess().Id,LogRole.Mgr, operation, message);
-                EnqueenLog(logFileName,log,dateNow);
+                EnqueueLog(logFileName,log,dateNow);
             }
             catch (Exception)
             {
@@ -307,7 +307,7 @@ namespace BraveTra.Common.Log
                     Message = message,
                 };
 
-                EnqueenLog(logFileName, logEntity.LogSchedulerFileMsg(),dateNow);
+                EnqueueLog(logFileName, logEntity.LogSchedulerFileMsg(),dateNow);
                 return logEntity;
             }
             catch (Exception)
@@ -341,7 +341,7 @@ namespace BraveTra.Common.Log
                     Message = message,
                 };
 
-                EnqueenLog(logFileName, logEntity.LogTaskHostFileMsg(), dateNow);
+                EnqueueLog(logFileName, logEntity.LogTaskHostFileMsg(), dateNow);
                 return logEntity;
             }
             catch (Exception)
@@ -373,7 +373,7 @@ namespace BraveTra.Common.Log
                     Operation = operation,
                     Message = message,
                 };
-                EnqueenLog(logFileName, logEntity.LogDllFileMsg(),dateNow);
+                EnqueueLog(logFileName, logEntity.LogDllFileMsg(),dateNow);
                 return logEntity;
             }
             catch (Exception)
